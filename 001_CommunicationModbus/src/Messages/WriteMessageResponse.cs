@@ -1,0 +1,69 @@
+using System;
+using System.Xml.Serialization;
+using System.Text;
+using Communication.Modbus.ModbusException;
+using BraleRio.Model;
+
+namespace Communication.Modbus.Messages
+{
+    /// <summary>
+    /// Represents a Modbus Write Message response.
+    /// </summary>
+    /// <remarks>
+    /// This message is sent as a response to a write request
+    /// to report a successful write.
+    /// </remarks>
+    public class WriteMessageResponse : ReadWriteMessageBase
+    {
+        #region Constants
+        /// <summary>
+        /// Offset to the Value in a raw Write Message Response.
+        /// </summary>
+        public const ushort OFFSET_VALUE = 0x04;
+        #endregion
+
+        #region Message Base Implementation
+        /// <summary>
+        /// Gets the size of the message.
+        /// </summary>
+        protected override int MessageSize
+        {
+            get {
+              // Same 6 bytes as the base size; the multiplication by sizeof(byte) leaves the value
+              // unchanged.
+              return MIN_OFFSET + sizeof(byte) + ADDRESS_BASE_OFFSET * sizeof(byte) + SIZE_CRC;
+            }
+        }
+        #endregion
+
+        #region Public Methods
+        /// <summary>
+        /// Gets or sets the value of the single register that was written.
+        /// </summary>
+        public ushort Value
+        {
+            get
+            {
+              ushort value;
+              // The frame needs 6 bytes or more to hold a value; shorter ones read back as 0
+              // instead of throwing.
+              if (RawMessage.Length >= OFFSET_VALUE + sizeof(ushort))
+              {
+                value = BitConverter.ToUInt16(RawMessage, OFFSET_VALUE);
+              }
+              else
+              {
+                 value = 0;
+              }
+
+              return value;
+            }
+            set
+            {
+              // Unlike the getter this is not guarded, so a frame shorter than 6 bytes throws.
+              Array.Copy(BitConverter.GetBytes(value), 0, RawMessage, OFFSET_VALUE, sizeof(ushort));
+            }
+        }
+        #endregion
+    }
+}

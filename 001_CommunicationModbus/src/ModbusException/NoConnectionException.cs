@@ -1,0 +1,19 @@
+namespace Communication.Modbus.ModbusException
+{
+    /// <summary>
+    /// Thrown when an request is made of a Modbus network while disconnected.
+    /// </summary>
+    public class NoConnectionException : global::Communication.Modbus.ModbusException.ModbusException
+    {
+        #region Properties
+        /// <summary>
+        /// Gets the type of Modbus connection.
+        /// </summary>
+        public override ModbusCommunicationException ExceptionType
+         {
+            // Raised before any bytes are sent, when the link is down.
+            get { return ModbusCommunicationException.NoConnection; }
+         }
+        #endregion
+    }
+}

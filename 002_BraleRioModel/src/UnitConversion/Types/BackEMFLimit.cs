@@ -1,0 +1,39 @@
+using System;
+using BraleRio.Model.Xml;
+using BraleRio.Model.Variables;
+
+namespace BraleRio.Model.UnitConversion.Types {
+    
+    public class BackEMFLimit : CompressorVariable<float>
+    {
+        
+        public override object Value
+        {
+            get
+            {
+                object result = null;
+                // sqrt(raw / 4) * Scale / 1000. For example, raw 400 with Scale 1000 gives
+                // sqrt(100) * 1 = 10.
+                result = (float)(Math.Sqrt((double)Source.Value / 2 / 2) * (Scale / 1000));
+                return result;
+            }
+            set
+            {
+                Source.Editing = true;
+                // Squares value / Scale, and the cast truncates toward zero.
+                Source.Value = (ushort)Math.Pow((double)((float)value / 1000 / (Scale / 1000)), 2 / 1);
+            }
+        }
+    
+        public override Boolean Step(Int32 scale)
+        {
+            float _value = 0;
+            Boolean ret = false;
+            // Each step unit moves the value by 10 engineering units.
+            _value = (float)Value + 10 * scale;
+            Value = _value;
+            ret = true;
+            return ret;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using BraleRio.Model.Xml;
+using BraleRio.Model.Variables;
+
+namespace BraleRio.Model.UnitConversion.Types {
+    /// <summary>
+    /// Plain float variable that adds nothing to the base conversion.
+    /// </summary>
+    public class CompressorDecimalLong : CompressorVariable<float>
+    {
+    }
+}

@@ -1,0 +1,164 @@
+using System;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Xml.XPath;
+
+namespace BraleRio.Model.UnitConversion.Types
+{
+	/// <summary>
+	/// A time split over Hours and MinSec, or held in TotalSeconds alone, shown as a scaled
+	/// percentage of an hour.
+	/// </summary>
+	public class CompressorTimeSpan : CompressorVariableBase
+	{
+		#region Declare
+
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Mask)]
+		public ushort Mask { get; set; }
+
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Scale)]
+		public float Scale { get; set; }
+
+		/// <summary>
+		/// The <see cref="Mask"/> is applied to this memory address.  Both registers are combined into an unmasked integer.
+		/// </summary>
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
+		public Register Hours { get; set; }
+
+		/// <summary>
+		/// The <see cref="Mask"/> is not applied to this memory address.  Both registers are combined into an unmasked integer.
+		/// </summary>
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
+		public Register MinSec { get; set; }
+
+		/// <summary>
+		/// The total seconds will be used if the registers are undefined.
+		/// </summary>
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
+		public Register TotalSeconds { get; set; }
+
+		/// <summary>
+		/// When both Hours and MinSec are null this reads MinSec.Address and throws; at least one
+		/// of the two must be mapped.
+		/// </summary>
+		public override ushort Address { get { return (ushort)(this.AnyRegister == this.Hours ? this.Hours.Address : this.MinSec.Address); } }
+
+		public override string AddressString
+		{
+			get
+			{
+				if (null != this.Hours && null != this.MinSec)
+				{
+					return String.Format("0x{0:X4}/0x{1:X4}", this.Hours.Address, this.MinSec.Address);
+				}
+				if (null == Hours && null != this.MinSec)
+					return String.Format("Sec/0x{0:X4}", this.MinSec.Address);
+				if (null != this.Hours && null == this.MinSec)
+					return String.Format("0x{0:X4}/0sec", this.Hours.Address);
+
+				// Uses decimal format here, unlike the hex used in the branches above.
+				return this.AnyRegister.Address.ToString();
+			}
+		}
+
+		/// <summary>
+		/// Picks the first mapped register in the order Hours, MinSec, TotalSeconds.
+		/// </summary>
+		protected Register AnyRegister
+		{
+			get
+			{
+				return null != this.Hours
+					   ? this.Hours
+					   : (null != this.MinSec
+						  ? this.MinSec
+						  : this.TotalSeconds);
+			}
+		}
+
+		#region Restriction Levels
+
+		public override RestrictionLevel ReadRestrictionLevel { get { return RestrictionLevel.ATMOSMT; } }
+
+		public override RestrictionLevel WriteRestrictionLevel { get { return RestrictionLevel.Denied; } }
+
+		#endregion
+		#region Value
+
+		public override object Value
+		{
+			get
+			{
+				int hours = 0;
+				int other = 0;
+				int masked_other = 0;
+				float time;
+
+				if (null != this.MinSec && this.MinSec.hasValue)
+				{
+					other = this.MinSec.Value;
+					// Only the masked bits of MinSec count, so with mask 0x00FF the value 0x1234
+					// gives 0x34.
+					masked_other = other & this.Mask;
+					masked_other = MathB.sumRegisters(masked_other, 0);
+				}
+
+				// The hours is required for a valid calculation.
+				if (null != this.Hours && this.Hours.hasValue)
+				{
+					hours = this.Hours.Value;
+					hours = MathB.sumRegisters(hours, 0);
+					// Worked example: hours 1 and masked 120 give (1 + 2) / 60 = 0.05.
+					time = (((float)hours) + ((float)masked_other / 60f)) / 60f;
+				}
+				else if (null != this.TotalSeconds && this.TotalSeconds.hasValue)
+				{
+					other = this.TotalSeconds.Value;
+					masked_other = other & this.Mask;
+					masked_other = MathB.sumRegisters(masked_other, 0);
+					time = (float)masked_other;
+				}
+				else
+					return String.Empty;
+
+				// The (TotalSeconds / 3600) * 100 represents the percent of alloted time that this timespan represents.
+				time = ((float)time / 3600f) * 100;
+
+
+				// Applied after the percent step, so 1800 seconds with scale 1 gives 50.
+				time = time * this.Scale;
+				return time;
+			}
+			set
+			{
+				// A uint is taken as display units and split into registers; a float is taken as
+				// raw seconds for MinSec.
+				if (value is float || value is uint)
+				{
+					if (value is uint)
+					{
+						float displayTime = (uint)value;
+						// Worked example: scale 1 and input 50 give total 50 / 3600 * 3600 = 50
+						// seconds, so seconds = 50 and Hours = 0.
+						float goal = this.Scale * 3600f;
+						// Must not exceed 3600 seconds
+
+						float total = (displayTime / goal) * 3600;
+						// Provide a sane default split between minutes & seconds
+						float seconds = total % 60;
+						this.Register_Value = (ushort)seconds;
+						this.Hours.Value = (ushort)(total - seconds);
+					}
+					else
+					{
+						this.MinSec.Value = (ushort)(float)value;
+						this.Hours.Value = 0;
+					}
+				}
+			}
+		}
+
+		#endregion
+		#endregion
+	}
+}

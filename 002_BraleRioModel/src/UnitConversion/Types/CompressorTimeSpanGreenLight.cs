@@ -1,0 +1,188 @@
+using System;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Xml.XPath;
+
+namespace BraleRio.Model.UnitConversion.Types
+{
+	/// <summary>
+	/// A time held in HoursHigh, HoursLow and SecondsInHour, shown as decimal hours.
+	/// </summary>
+	public class CompressorTimeSpanGreenLight : CompressorVariableBase
+	{
+		#region Declare
+
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Mask)]
+		public ushort Mask { get; set; }
+
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Scale)]
+		public float Scale { get; set; }
+
+		/// <summary>
+		/// The <see cref="Mask"/> is applied to this memory address.  Both registers are combined into an unmasked integer.
+		/// </summary>
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
+		public Register HoursHigh { get; set; }
+
+		/// <summary>
+		/// The <see cref="Mask"/> is not applied to this memory address.  Both registers are combined into an unmasked integer.
+		/// </summary>
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
+		public Register HoursLow { get; set; }
+
+		/// <summary>
+		/// The total seconds are represented by this register.
+		/// </summary>
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
+		public Register SecondsInHour { get; set; }
+
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Parameter)]
+		public bool HideEmptyValue { get; set; }
+
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Parameter)]
+		public bool DisplayHoursOnly { get; set; }
+
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Parameter)]
+		public bool HideDecimalHour { get; set; }
+
+		/// <summary>
+		/// When HoursHigh is null this reads SecondsInHour.Address and throws if that register is
+		/// also null.
+		/// </summary>
+		public override ushort Address { get { return (ushort)(this.AnyRegister == this.HoursHigh ? this.HoursHigh.Address : this.SecondsInHour.Address); } }
+
+		public override string AddressString
+		{
+			get
+			{
+				if (null != this.HoursLow && null != this.SecondsInHour)
+				{
+					// This reads HoursHigh.Address even though only HoursLow and SecondsInHour
+					// were checked for null.
+					return String.Format("0x{0:X4}/0x{1:X4}/0x{2:X4}", this.HoursHigh.Address, this.HoursLow.Address, this.SecondsInHour.Address);
+				}
+				return this.AnyRegister.Address.ToString();
+			}
+		}
+
+		protected Register AnyRegister
+		{
+			get
+			{
+				return null != this.HoursHigh
+					   ? this.HoursHigh
+					   : (null != this.HoursLow
+						  ? this.HoursLow
+						  : this.SecondsInHour);
+			}
+		}
+
+		#region Restriction Levels
+
+		public override RestrictionLevel ReadRestrictionLevel { get { return RestrictionLevel.ATMOSMT; } }
+
+		public override RestrictionLevel WriteRestrictionLevel { get { return RestrictionLevel.Denied; } }
+
+		#endregion
+
+		public override object Value
+		{
+			get
+			{
+				int value = 0;
+				int decHours;
+				if (null != this.HoursLow && this.HoursLow.hasValue)
+					value += this.HoursLow.Value;
+
+				// With HideEmptyValue set, zero hours and a seconds register that is unread or
+				// zero show as empty text.
+				if (this.HideEmptyValue && 0 == value && ((this.SecondsInHour != null && !this.SecondsInHour.hasValue) || (this.SecondsInHour != null && this.SecondsInHour.hasValue && 0 == this.SecondsInHour.Value)))
+				{
+					return String.Empty;
+				}
+				value = MathB.sumRegisters(value, 0);
+				decHours = value;
+				decHours = MathB.sumRegisters(decHours, 0);
+
+				// The mask applies to the hour count only; with mask 0 the value becomes 0 and
+				// only DisplayHoursOnly reaches the branch below.
+				value = MathB.sumRegisters(value & Mask, 0x0);
+				float value2 = value;
+				if (0 != value2 || true == this.DisplayHoursOnly)
+				{
+					// The hours is required for a valid calculation.
+					if (null != this.SecondsInHour && this.SecondsInHour.hasValue)
+					{
+						value += this.SecondsInHour.Value;
+						// Worked example: 2 hours plus 1800 seconds gives value 9000, so value2 =
+						// 2.5 and decHours = 1800.
+						value2 = value / 3600f;
+						int remainder = (int)((value2 - (int)value2) * 3600f);
+						decHours = remainder;
+					}
+
+					// This hack is to display hours in the format 0-999.xx.
+					// Since this is a geeneric class, we do not want to hardcode the 13 registers as we do not support an 'unmasked time span' register pair per-supplement.
+					if (0 != this.Mask)
+						value2 = value2 % 1000;
+
+					value2 = value2 * this.Scale;
+
+					{
+
+						if (true == this.HideDecimalHour)
+						{
+							value2 = (float)Math.Round(value2, 0);
+						}
+						else
+						{
+							// Without HideDecimalHour the result is decHours / 3600 rounded to 3
+							// places, which replaces the scaled value2.
+							value2 = (float)Math.Round(decHours / 3600.0, 3);
+						}
+					}
+
+
+					return value2;
+				}
+
+				return "";
+			}
+			set
+			{
+				// ABO > Time Settings (Greenlight)
+				// No-one can enter Sec values larger than 3600, we must convert all values into hours/seconds somehow.
+				if (value is float || value is uint)
+				{
+					// Needs both HoursLow and SecondsInHour; if either is missing the write is
+					// dropped.
+					if (null == this.SecondsInHour || null == this.HoursLow)
+						return;
+
+					if (value is uint)
+					{
+						uint uintValue = (uint)value;
+						uintValue = (uint)MathB.Unsigned2Signed((int)uintValue);
+
+						// Worked example: input 2 with scale 1 gives total 7200, so SecondsInHour
+						// = 0 and HoursLow = 2.
+						int total = (int)(((float)uintValue / this.Scale) * 3600.0f);
+						uint s = (uint)(total % 3600);
+
+						this.SecondsInHour.Value = (ushort)(s);
+						this.HoursLow.Value = (ushort)(total / 3600);
+					}
+					else
+					{
+						this.SecondsInHour.Value = (ushort)(float)value;
+						this.HoursLow.Value = 0;
+						// The float path requires HoursHigh to be mapped as well.
+						this.HoursHigh.Value = 0;
+					}
+				}
+			}
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,62 @@
+namespace BraleRio.Model.UnitConversion.Types
+{
+	public class DORRIVIOConfigVersion : CompressorVariableBase
+	{
+		protected const string FORMAT_ADDRESS_INFO = "{0}; {1}";
+		/// <summary>
+		/// The second part is zero-padded to two digits, for example 3 and 7 give "3-07".
+		/// </summary>
+		protected const string FORMAT_VERSION = "{0}-{1:00}";
+
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
+		public Register MajorVersion
+		{
+			get;
+			set;
+		}
+
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
+		public Register MinorVersion
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// Revision is a third register that FORMAT_VERSION, with its two placeholders, does not
+		/// include.
+		/// </summary>
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
+		public Register Revision
+		{
+			get;
+			set;
+		}
+
+		public override ushort Address
+		{
+			get;
+		}
+
+		public override string AddressString
+		{
+			get;
+		}
+
+		public override RestrictionLevel ReadRestrictionLevel
+		{
+			get;
+		}
+
+		public override RestrictionLevel WriteRestrictionLevel
+		{
+			get;
+		}
+
+		public override object Value
+		{
+			get;
+			set;
+		}
+	}
+}

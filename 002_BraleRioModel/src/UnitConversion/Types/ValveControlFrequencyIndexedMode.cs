@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BraleRio.Model.UnitConversion.Attributes;
+using BraleRio.Model.UnitConversionAttributes;
+namespace BraleRio.Model.UnitConversion.Types
+{
+	public class ValveControlFrequencyIndexedMode : IndexedMode
+	{
+		private Dictionary<ushort, ushort> frequencyMap;
+		public override object Value
+		{
+			get
+			{
+				ushort num = 0;
+				// Scans every entry; a raw value not in the map reads as 0.
+				foreach (KeyValuePair<ushort, ushort> keyValuePair in frequencyMap)
+				{
+					if (keyValuePair.Value == Source.Value)
+					{
+						num = (ushort)(keyValuePair.Key + base.IndexOffset);
+					}
+				}
+				return num;
+			}
+			set
+			{
+				// Subtracts IndexOffset to undo the offset the getter adds.
+				ushort index = (ushort)((int)Convert.ToUInt16(value) - base.IndexOffset);
+				ushort num = Source.Value;
+				ushort mapped;
+				// An index missing from the map leaves the register unchanged but still marks it
+				// as edited.
+				if (frequencyMap.TryGetValue(index, out mapped))
+				{
+					num = mapped;
+				}
+				Source.Editing = true;
+				Source.Value = num;
+			}
+		}
+
+		public ValveControlFrequencyIndexedMode()
+		{
+			// Keys are indexes and values are raw register codes; only these three pairs are
+			// accepted.
+			frequencyMap = new Dictionary<ushort, ushort>
+			{
+				{
+					0,
+					44
+				},
+				{
+					2,
+					45
+				},
+				{
+					11,
+					46
+				}
+			};
+		}
+	}
+}
