@@ -1,6 +1,5 @@
 #region header
 using System;
-using System.Windows.Forms;
 using BraleRio.Model;
 using BraleRio.Model.UnitConversion;
 using BraleRio.Model.UnitConversion.Types;

@@ -4,7 +4,7 @@ using BraleRio.Model.UnitConversion.Types;
 
 namespace BraleRio.Compressors
 {
-    public class CompressorControl : CompressorModelBase
+    public partial class CompressorControl : CompressorModelBase
     {
         /// <summary>
         /// This value can be read in ServiceMode, but writing it requires ClosedMSModbus.

@@ -415,6 +415,7 @@ namespace BraleRio.Compressors
 		public CompressorHistory(List<Register> registers)
 			: base(registers)
 		{
+			EventLog = new CompressorEventLogEntry(registers);
 		}
 	}
 }

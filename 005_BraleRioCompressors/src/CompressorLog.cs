@@ -5,7 +5,6 @@ using BraleRio.Model.UnitConversion;
 using BraleRio.Remote;
 using BraleRio.Model.UnitConversion.Types;
 using System.Xml;
-using System.Windows.Forms;
 using System.Collections.Generic;
 using Communication.Modbus.ModbusException;
 using Logging;
@@ -29,6 +28,7 @@ namespace BraleRio.Compressors {
         private ushort _Count;
         private ushort _Retrieved;
         protected List<string> _specialLogEntryData = new List<string>();
+        private Thread worker;
 
         public const string PROPERTYNAME_TOTALRETRIEVED = "Retrieved";
         public ushort Retrieved {
@@ -155,8 +155,7 @@ namespace BraleRio.Compressors {
                     }
                     if (i2 > parameters.RetrievalRetry) throw lastError;
                     if (i2 == 0) {
-                        parameters.Index += (ushort)(parameters.OldestFirst ? 1 : -1);
-                        while (parameters.Index >= this.MaxEntries + 1) parameters.Index %= (ushort)(this.MaxEntries + 1);
+                        parameters.Index = this.StepIndex(parameters.Index, parameters.OldestFirst ? 1 : -1);
                     }
                 } while (this.OperationStatus == LogRetrievalState.Downloading && i1 < 2);
                 // If Stop changed the state to Aborted, the backing field is set without raising
@@ -170,6 +169,9 @@ namespace BraleRio.Compressors {
                 this.OperationStatus = LogRetrievalState.Aborted;
             } catch (TimeoutException e) {
                 Logging.Logging.Error("Timeout exception occured", e);
+                this.OperationStatus = LogRetrievalState.Aborted;
+            } catch (Exception e) {
+                Logging.Logging.Error("There was a problem retrieving the log", e);
                 this.OperationStatus = LogRetrievalState.Aborted;
             }
         }
@@ -200,6 +202,9 @@ namespace BraleRio.Compressors {
             } catch (ModbusException e) {
                 Logging.Logging.Error("Modbus exception occurred", e);
                 this.OperationStatus = LogRetrievalState.Aborted;
+            } catch (Exception e) {
+                Logging.Logging.Error("There was a problem watching the log", e);
+                this.OperationStatus = LogRetrievalState.Aborted;
             }
         }
 
@@ -214,12 +219,12 @@ namespace BraleRio.Compressors {
             if (stopDate != null) parameters.StopDate = stopDate.Value;
             parameters.RetrievalRetry = retrievalRetry;
 
-            // Start one slot past NextIndex when going oldest-first, or one slot before it when
-            // going newest-first. The slots wrap modulo MaxEntries + 1. With MaxEntries 99 and
-            // NextIndex 0 going oldest-first, this gives 1. Going newest-first, (ushort)(0 - 1) is
-            // 65535, and 65535 % 100 is 35, not 99.
-            parameters.Index = (ushort)((ushort)(NextIndex + (oldestFirst ? 1 : -1)) % (this.MaxEntries + 1));
-            new Thread(this.ThreadedStartRetrievingAll).Start(parameters);
+            // Start one slot past NextIndex when going oldest-first (at slot 0 before the log has
+            // rolled over), or one slot before it when going newest-first. The slots wrap modulo
+            // MaxEntries + 1. With MaxEntries 99 and NextIndex 0 going newest-first, this gives 99.
+            parameters.Index = oldestFirst && !this.HasRolledOver ? (ushort)0 : this.StepIndex(this.NextIndex, oldestFirst ? 1 : -1);
+            this.worker = new Thread(this.ThreadedStartRetrievingAll);
+            this.worker.Start(parameters);
         }
 
         public void StartWatching(RemoteCompressorBase connection, int startOffset) {
@@ -228,18 +233,27 @@ namespace BraleRio.Compressors {
                     || !connection.HasValidCompressorConnection)
                 return;
 
-            // The watch starts startOffset entries before NextIndex. This subtraction is not
-            // wrapped modulo MaxEntries + 1.
-            LogThreadParameters parameters = new LogThreadParameters(connection, (ushort)(this.NextIndex - startOffset));
-            new Thread(this.ThreadedStartWatching).Start(parameters);
+            // The watch starts startOffset entries before NextIndex, wrapped modulo MaxEntries + 1.
+            LogThreadParameters parameters = new LogThreadParameters(connection, this.StepIndex(this.NextIndex, -startOffset));
+            this.worker = new Thread(this.ThreadedStartWatching);
+            this.worker.Start(parameters);
+        }
+
+        /// <summary>
+        /// Steps through the ring of MaxEntries + 1 slots, so one back from 0 is MaxEntries and one on
+        /// from MaxEntries is 0.
+        /// </summary>
+        private ushort StepIndex(int index, int step) {
+            int slots = this.MaxEntries + 1;
+            return (ushort)(((index + step) % slots + slots) % slots);
         }
 
         public void Stop() {
             if (this.OperationStatus == LogRetrievalState.Downloading || this.OperationStatus == LogRetrievalState.Watching) {
-                // This blocks the caller until the worker thread notices the change and sets Idle.
-                // If no worker is running, it waits forever.
+                // This blocks the caller until the worker thread notices the change and sets Idle,
+                // or has ended.
                 this.OperationStatus = LogRetrievalState.Aborted;
-                while (this.OperationStatus != LogRetrievalState.Idle) Thread.Sleep(1);
+                while (this.OperationStatus != LogRetrievalState.Idle && this.worker != null && this.worker.IsAlive) Thread.Sleep(1);
             } else
                 this.OperationStatus = LogRetrievalState.Idle;
         }
@@ -298,10 +312,10 @@ namespace BraleRio.Compressors {
                             parsed[i] = ushort.Parse(rawValues[i], System.Globalization.NumberStyles.HexNumber);
 
                     // The special-entry list is checked against the name as written in the XML,
-                    // before the rename. Matching entries also get their display text from the
-                    // first child node.
+                    // before the rename. Matching entries whose type carries ValueTextOverride also
+                    // get their display text from the first child node.
                     if (this._specialLogEntryData.Contains(n.Attributes["name"].Value))
-                        this.GetParameterByNameKey(parameterName).GetType().GetProperty("ValueTextOverride").SetValue(
+                        this.GetParameterByNameKey(parameterName).GetType().GetProperty("ValueTextOverride")?.SetValue(
                             this.GetParameterByNameKey(parameterName),
                             valueString, null);
 
