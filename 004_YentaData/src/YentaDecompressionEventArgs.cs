@@ -5,6 +5,11 @@ namespace YentaData
   public class YentaDecompressionEventArgs : YentaDataStreamEventArgs
   {
     /// <summary>
+    /// The line end after which each row, and its time stamp, starts in extracted frame data.
+    /// </summary>
+    public const byte COMMENT = (byte) '\n';
+
+    /// <summary>
     /// Starts at 2 rather than 0 so Progress never divides by zero before BytesTotal is set.
     /// </summary>
     private long bytesTotal = 2L;

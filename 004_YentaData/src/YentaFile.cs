@@ -6,6 +6,7 @@ using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 using Ionic.Zip;
+using ZipFile = Ionic.Zip.ZipFile;
 using Logging;
 using YentaData.Types;
 using YentaData.Xml;
@@ -278,7 +279,9 @@ namespace YentaData
 		private ZipFile CreateZipFile(string fileName, YentaCompressionEventArgs args)
 		{
 			Logging.Logging.Debug("Async Yenta file compression started...");
-			ZipFile zipFile = new ZipFile(fileName);
+			// A new archive, saved over any file of that name. Opening the existing file here made
+			// every entry a duplicate.
+			ZipFile zipFile = new ZipFile();
 			// The entries are gzip files already, so storing them without further compression
 			// saves time at almost no cost in size.
 			zipFile.CompressionLevel = Ionic.Zlib.CompressionLevel.None;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using YentaData.Types.Constants;
+using YentaData.Constants;
 using YentaData.Xml;
 
 namespace YentaData
@@ -12,6 +12,25 @@ namespace YentaData
     public sealed class YentaFileWriter : YentaFile
     {
         private readonly string[] _addresses;
+
+        /// <summary>
+        /// Name of the identification file in the cache and in the packed .yenta file.
+        /// </summary>
+        public const string FILENAME_IDENTIFICATION = "Identification" + EXTENSION_XML;
+
+        /// <summary>
+        /// Creates a writer whose files are gathered in <paramref name="dataCachePath"/> until <see cref="Save"/> packs them.
+        /// </summary>
+        /// <param name="dataCachePath">The folder for the CSV and identification files being recorded.</param>
+        public YentaFileWriter(string dataCachePath)
+            : base(dataCachePath)
+        {
+            // The write-frame columns, as Compressor.WriteWriteFrame fills them.
+            _addresses = new string[] { "TimeStamp", "WriteType", "StartAddress", "Values" };
+            // Initialized while no file name is set, so a new identification is always created.
+            Initialize();
+            IdentificationFileName = FILENAME_IDENTIFICATION;
+        }
 
         /// <summary>
         /// Gets or sets the current active recording trigger.  If the current trigger is <c>null</c>, there is no current trigger, and <see cref="IsRecording"/> will be <c>false</c>.
@@ -296,6 +315,18 @@ namespace YentaData
             SelectedCompressor.CloseFiles(EXTENSION_GZIP);
 
             return retval;
+        }
+
+        /// <summary>
+        /// Packs the recorded files and the identification into the .yenta file <paramref name="fileName"/>, replacing any
+        /// file of that name. The work runs in the background: <see cref="YentaFile.CompressionProgressUpdate"/> reports it and
+        /// ends with a <c>YentaDataStreamEnd</c> event, and <see cref="YentaFile.HasPendingWorkers"/> stays <c>true</c> until it is done.
+        /// </summary>
+        /// <param name="fileName">The .yenta file to write.</param>
+        /// <remarks>Call <see cref="StopRecording"/> first, so that the recorded files are closed.</remarks>
+        public void Save(string fileName)
+        {
+            CompressCachedFiles(fileName, (SelectedCompressor != null) ? SelectedCompressor.SerialNumber : "");
         }
 
         /// <summary>

@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml.Serialization;
 
-using DrateVia.Xml;
-using DrateVia.Types;
+using YentaData.Xml;
+using YentaData.Types;
 using Ionic.Zip;
-using DrateVia.Identification;
 
-namespace DrateVia
+namespace YentaData
 {
-	public sealed class NorrorenFileReader: NorrorenFile
+	public sealed class YentaFileReader: YentaFile
 	{
 		public const int CACHESIZE_READFRAMES = 128;
 		
@@ -50,11 +49,11 @@ namespace DrateVia
 			private set {this.registerData = value;}
 		}
 		
-		public NorrorenFileReader(string fileName, string dataCachePath)
+		public YentaFileReader(string fileName, string dataCachePath)
 			: this(fileName, dataCachePath, true)
 		{
 		}
-		public NorrorenFileReader(string fileName, string dataCachePath, bool overwrite)
+		public YentaFileReader(string fileName, string dataCachePath, bool overwrite)
 			: base(dataCachePath + "_" + System.IO.Path.GetFileName(fileName))
 		{
 			if(!File.Exists(fileName))
@@ -63,8 +62,9 @@ namespace DrateVia
 			// This must be set before Unpack, which opens the archive by this name.
 			FileName = fileName;
 			
-			Initialize();
+			// Unpacked first, so that Initialize reads the archive's identification file.
 			Unpack(overwrite);
+			Initialize();
 		}
 		
 		public override void Initialize()
@@ -72,10 +72,10 @@ namespace DrateVia
 			// 3000 rows by 2 columns; column 0 holds the address and column 1 the value. Length /
 			// Rank is 6000 / 2 = 3000, which equals the row count only while the second dimension
 			// is 2.
-			RegisterData = new UInt16[NorrorenFileReader.DEFAULT_ADDRESSRANGE, 2];
+			RegisterData = new UInt16[YentaFileReader.DEFAULT_ADDRESSRANGE, 2];
 			// Row i holds address 40000 + i, so row 0 is 40000 and row 2999 is 42999.
 			for(int i = 0; i < RegisterData.Length / RegisterData.Rank; i++)
-				RegisterData[i, 0] = (System.UInt16)(NorrorenFileReader.DEFAULT_STARTADDRESS + i);
+				RegisterData[i, 0] = (System.UInt16)(YentaFileReader.DEFAULT_STARTADDRESS + i);
 			
 			base.Initialize();
 		}
@@ -132,7 +132,7 @@ namespace DrateVia
 			
 			// Get the data reader classes for the read and write file
 			fileStream = (FileStream)DecompressCachedFile(SelectedCompressor.SerialNumber, true, DataCachePath, compressor.ReadFileName, out cacheFileName);
-			CurrentReadData = new ReadFrameReader((Stream)fileStream, ADDRESSES_READINDEX + ADDRESS_READDEPTH);
+			CurrentReadData = new ReadFrameReader((Stream)fileStream, CACHESIZE_READFRAMES);
 			CurrentReadData.CurrentFrameChanged += ReadFrameChanged;
 			
 			// A compressor without a write file leaves the write reader null.
@@ -175,17 +175,17 @@ namespace DrateVia
 		void ReadFrameChanged(ReadFrame frame)
 		{
 			for(int i = 0; i < frame.DataPairs.Length / frame.DataPairs.Rank; i++)
-				if(frame.DataPairs[i, 0] > NorrorenFileReader.DEFAULT_STARTADDRESS && frame.DataPairs[i, 0] < NorrorenFileReader.DEFAULT_STARTADDRESS + NorrorenFileReader.DEFAULT_ADDRESSRANGE) {
+				if(frame.DataPairs[i, 0] >= YentaFileReader.DEFAULT_STARTADDRESS && frame.DataPairs[i, 0] < YentaFileReader.DEFAULT_STARTADDRESS + YentaFileReader.DEFAULT_ADDRESSRANGE) {
 					// The address offset gives the row; for example, address 40150 maps to row
 					// 150.
-					RegisterData[frame.DataPairs[i, 0] - NorrorenFileReader.DEFAULT_STARTADDRESS, 1] = frame.DataPairs[i, 1];
+					RegisterData[frame.DataPairs[i, 0] - YentaFileReader.DEFAULT_STARTADDRESS, 1] = frame.DataPairs[i, 1];
 				}
 		}
 
-		protected override void OnDecompressionProgressUpdate(NorrorenDecompressionEventArgs args)
+		protected override void OnDecompressionProgressUpdate(YentaDecompressionEventArgs args)
 		{
 			// If a progressupdate on an endmarker is returned, we should adjust acordingly the last seen available data
-			if(args.EventType == NorrorenDecompressionEventArgs.YDecompressionProgressEventType.ENDMARKER)
+			if(args.EventType == YentaDataStreamEventType.YentaDataStreamExtractStop)
 				AvailableEndTime = args.EndTime;
 			else
 				AvailableEndTime = Identification.EventTrigger.GetEndTime(args.EndTime);

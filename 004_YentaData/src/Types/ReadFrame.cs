@@ -1,7 +1,6 @@
 using System;
 using Yenta.Data;
 using YentaData;
-using YentaData.Extensions;
 
 
 namespace YentaData.Types
@@ -140,6 +139,21 @@ namespace YentaData.Types
             return value;
         }
 
-        
+        /// <summary>
+        /// Takes the time stamp from column 0 and, for each further column, the column name as the
+        /// address and the cell as the value, in column order from row 0 of DataPairs.
+        /// </summary>
+        public override void SetData(System.Data.DataRow row)
+        {
+            ushort address, value;
+            this.TimeStamp = GetTimeStamp(row);
+            for (int i = 1; i < row.Table.Columns.Count && i - 1 < DataPairs.Length / DataPairs.Rank; i++)
+            {
+                ushort.TryParse(row.Table.Columns[i].ColumnName, out address);
+                ushort.TryParse(row[i].ToString(), out value);
+                DataPairs[i - 1, ReadFrame.OFFSET_ADDRESS] = address;
+                DataPairs[i - 1, ReadFrame.OFFSET_VALUE] = value;
+            }
+        }
     }
 }

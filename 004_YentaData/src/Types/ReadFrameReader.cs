@@ -1,9 +1,8 @@
 using System;
 using System.Linq;
 using System.IO;
-using Logging.CSV;
+using static Logging.CSV;
 using System.Data;
-using Logging.Extensions;
 
 namespace YentaData.Types
 {

@@ -4,13 +4,18 @@ using System.Globalization;
 using System.Text;
 using Yenta.Data;
 using YentaData;
-using YentaData.Extensions;
 
 namespace YentaData.Types
 {
     public abstract class RegisterEventFrame
     {
         private DateTime timestamp;
+
+        /// <summary>
+        /// Seconds of recorded data past the trigger's start time that must be extracted before a
+        /// reader opens the data.
+        /// </summary>
+        public const int FrameFinalization = 10;
 
         public DateTime TimeStamp { get { return timestamp; } protected set { timestamp = value; } }
 
@@ -60,7 +65,7 @@ namespace YentaData.Types
             DateTime timestamp = DateTime.MinValue;
 
             //lecture du buffer
-            for (int cfar = 0; cfar < buffer.Length - 1; cfar += 1)
+            for (int cfar = 0; cfar < buffer.Length - Constantes.LENGTH_TIMESTAMP; cfar += 1)
             {
                 //early check
                 if (buffer[cfar] == YentaDecompressionEventArgs.COMMENT)
@@ -69,8 +74,10 @@ namespace YentaData.Types
                     // be in yyyyMMddHHmmssfff form inside.
                     strtimestamp = System.Text.Encoding.UTF8.GetString(buffer, cfar + 1, Constantes.LENGTH_TIMESTAMP)
                             .Trim(new char[] { (char)Constantes.CODE_TIRET, (char)YentaDecompressionEventArgs.COMMENT, (char)Constantes.CODE_DOUBLE_DOT, (char)Constantes.CODE_LETTER_T });
-                    timestamp = GetTimeStamp(strtimestamp);
-                    break;
+                    // A line that does not start with a time stamp (a comment or the header) is
+                    // passed over for the next one.
+                    if (DateTime.TryParseExact(strtimestamp, "yyyyMMddHHmmssfff", CultureInfo.InvariantCulture, DateTimeStyles.None, out timestamp))
+                        break;
                 }
             }
 

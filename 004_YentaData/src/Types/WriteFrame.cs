@@ -3,8 +3,6 @@ namespace YentaData.Types
     using System;
     using System.Data;
 
-    using Logging;
-
     /// <summary>
     /// A sealed class representing a write event from a Modbus networkframe.
     /// </summary>

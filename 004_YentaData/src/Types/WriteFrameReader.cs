@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Data;
 using Logging;
-using Logging.CSV;
+using static Logging.CSV;
 
 namespace YentaData.Types
 {

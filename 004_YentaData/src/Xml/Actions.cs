@@ -139,4 +139,30 @@ namespace YentaData.Xml {
             }
         }
     }
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.1432")]
+        [System.SerializableAttribute()]
+        [System.ComponentModel.DesignerCategoryAttribute("code")]
+        [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+        public class SourceApplicationVendor {
+            private string urlField;
+            private string valueField;
+            [System.Xml.Serialization.XmlAttributeAttribute()]
+            public string url {
+                get {
+                    return this.urlField;
+                }
+                set {
+                    this.urlField = value;
+                }
+            }
+            [System.Xml.Serialization.XmlTextAttribute()]
+            public string Value {
+                get {
+                    return this.valueField;
+                }
+                set {
+                    this.valueField = value;
+                }
+            }
+        }
 }

@@ -5,9 +5,8 @@ namespace YentaData.Xml
     using System.Data;
     using System.CodeDom.Compiler;
     using System.Xml.Serialization;
-    using Logging.CSV;
-    using YentaData.Types.Other;
-    using YentaData.Types.Constants;
+    using static Logging.CSV;
+    using global::YentaData.Constants;
     
     [GeneratedCodeAttribute("xsd", "2.0.50727.1432")]
     [SerializableAttribute()]
@@ -229,10 +228,10 @@ namespace YentaData.Xml
                     csvRow["StartAddress"] = startAddress.ToString();
                     var stringBuilder = "";
 
-                    for (int i = 0; i < values.Length; stringBuilder += values[i++] + ",")
+                    for (int i = 0; i < values.Length; stringBuilder += values[i++] + " ")
                         ;
 
-                    csvRow["Values"] = stringBuilder.TrimEnd(',');
+                    csvRow["Values"] = stringBuilder.TrimEnd(' ');
                 }
             );
         }
