@@ -1,10 +1,70 @@
+using System;
+using System.Data;
+using System.IO;
 using Xunit;
+using static Logging.CSV;
 
 namespace Tests
 {
     public class LoggingTests
     {
+        private class Reader : CSVStream
+        {
+            public Reader() : base(";") { }
+            public long Position { get { return DataStream.Position; } set { DataStream.Position = value; } }
+        }
+
         [Fact]
-        public void Placeholder() { Assert.Equal(",", Logging.CSV.DEFAULT_CSV_DELIMITER); }
+        public void CsvRowsAreWrittenReadBothWaysAndFoundByBisection()
+        {
+            string path = Path.GetTempFileName();
+            CSVStream writer = new CSVStream(";");
+            writer.Create(path, new[] { "TimeStamp", "40001" }, new[] { "Test data" });
+            for (int i = 1; i <= 3; i++)
+            {
+                DataRow row = writer.GetNewCSVRow();
+                row["TimeStamp"] = (i * 10).ToString();
+                row["40001"] = (ushort)(100 + i);
+                writer.WriteCSVRow(row);
+            }
+            writer.Close();
+            Assert.StartsWith("#Test data\r\n\"TimeStamp\";\"40001\";\r\n\"10\";\"101\";\r\n", File.ReadAllText(path));
+
+            Reader reader = new Reader();
+            reader.Open(File.OpenRead(path));
+            Assert.Equal("101", reader.ReadNextCSVRow()["40001"]);
+            Assert.Equal("102", reader.ReadNextCSVRow()["40001"]);
+            Assert.Equal("102", reader.ReadPreviousCSVRow()["40001"]);
+            Assert.Equal("101", reader.ReadPreviousCSVRow()["40001"]);
+            Assert.Null(reader.ReadPreviousCSVRow());
+
+            // target 25 lies between the rows 20 and 30: the stream is left on row 20
+            reader.SeekFindCSV((previous, next) =>
+                25 > int.Parse((string)next["TimeStamp"]) ? 1 : 25 < int.Parse((string)previous["TimeStamp"]) ? -1 : 0);
+            Assert.Equal("102", reader.ReadNextCSVRow()["40001"]);
+            Assert.Equal("103", reader.ReadNextCSVRow()["40001"]);
+            Assert.Null(reader.ReadNextCSVRow());
+
+            // a target before the first row stays on the first row, one after the last on the last
+            reader.SeekFindCSV((previous, next) => -1);
+            Assert.Equal("101", reader.ReadNextCSVRow()["40001"]);
+            reader.SeekFindCSV((previous, next) => 1);
+            Assert.Equal("103", reader.ReadNextCSVRow()["40001"]);
+            reader.Close();
+        }
+
+        [Fact]
+        public void LoggedErrorLandsInTheLogFile()
+        {
+            Logging.Logging.ApplicationLogsPath = Path.Combine(Path.GetTempPath(), "logs" + Guid.NewGuid().ToString("N"));
+            Logging.Logging.Error("compressor link lost", new InvalidOperationException("no reply"));
+            Assert.True(Logging.Logging.IsInitialized);
+            string text;
+            using (var log = new StreamReader(new FileStream(Path.Combine(Logging.Logging.ApplicationLogsPath, "CompressorService.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                text = log.ReadToEnd();
+            Assert.Contains("ERROR", text);
+            Assert.Contains("compressor link lost", text);
+            Assert.Contains("no reply", text);
+        }
     }
 }

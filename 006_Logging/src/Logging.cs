@@ -1,6 +1,9 @@
 namespace Logging
 {
     using log4net;
+    using log4net.Config;
+    using System;
+    using System.IO;
 
     /// <summary>
     /// Static, so these paths and version details are shared by the whole process.
@@ -43,6 +46,52 @@ namespace Logging
         private static string _InitializeFilePath = null;
         private static bool _InitializeStarted;
 #pragma warning restore 169 // Field never used
+
+        private static readonly ILog Log = LogManager.GetLogger(typeof(Logging));
+
+        #endregion
+
+        static Logging()
+        {
+            ApplicationStartupPath = AppDomain.CurrentDomain.BaseDirectory;
+        }
+
+        #region METHODS
+
+        /// <summary>
+        /// Configures log4net once from <see cref="FILENAME_LOG4NET"/> beside the program; the log
+        /// file goes to <see cref="ApplicationLogsPath"/> (the "Logs" folder beside the program
+        /// unless a caller sets it first).
+        /// </summary>
+        public static void Initialize()
+        {
+            if (_InitializeStarted)
+                return;
+            _InitializeStarted = true;
+            ApplicationLogsPath = ApplicationLogsPath ?? Path.Combine(ApplicationStartupPath, "Logs");
+            GlobalContext.Properties["LogsPath"] = ApplicationLogsPath;
+            _InitializeFilePath = Path.Combine(ApplicationStartupPath, FILENAME_LOG4NET);
+            if (File.Exists(_InitializeFilePath))
+                XmlConfigurator.Configure(LogManager.GetRepository(typeof(Logging).Assembly), new FileInfo(_InitializeFilePath));
+            IsInitialized = true;
+        }
+
+        private static ILog Logger
+        {
+            get
+            {
+                Initialize();
+                return Log;
+            }
+        }
+
+        public static void Debug(object message) { Logger.Debug(message); }
+        public static void Error(object message, Exception exception) { Logger.Error(message, exception); }
+        public static void ErrorFormat(string format, params object[] args) { Logger.ErrorFormat(format, args); }
+        public static void Fatal(object message, Exception exception) { Logger.Fatal(message, exception); }
+        public static void FatalFormat(string format, params object[] args) { Logger.FatalFormat(format, args); }
+        public static void InfoFormat(string format, params object[] args) { Logger.InfoFormat(format, args); }
+        public static void Warn(object message) { Logger.Warn(message); }
 
         #endregion
     }
