@@ -5,9 +5,10 @@ namespace YentaData
   public class YentaDecompressionEventArgs : YentaDataStreamEventArgs
   {
     /// <summary>
-    /// The line end after which each row, and its time stamp, starts in extracted frame data.
+    /// The quote that opens each cell of extracted frame data; the first cell that holds a time
+    /// stamp gives the time reached.
     /// </summary>
-    public const byte COMMENT = (byte) '\n';
+    public const byte COMMENT = (byte) '"';
 
     /// <summary>
     /// Starts at 2 rather than 0 so Progress never divides by zero before BytesTotal is set.

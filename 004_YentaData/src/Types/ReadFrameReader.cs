@@ -213,8 +213,8 @@ namespace YentaData.Types
                     
                     public void Next()
                     {
-                        // 1. Go to the next frame
-                        if (CurrentFrame.NextFrame != null)
+                        // 1. Go to the next frame; the blank frames after the last row hold no data
+                        if (CurrentFrame.NextFrame != null && !CurrentFrame.NextFrame.IsBlank)
                         {
                             CurrentFrame = CurrentFrame.NextFrame;
 

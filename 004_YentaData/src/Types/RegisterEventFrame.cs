@@ -74,8 +74,8 @@ namespace YentaData.Types
                     // be in yyyyMMddHHmmssfff form inside.
                     strtimestamp = System.Text.Encoding.UTF8.GetString(buffer, cfar + 1, Constantes.LENGTH_TIMESTAMP)
                             .Trim(new char[] { (char)Constantes.CODE_TIRET, (char)YentaDecompressionEventArgs.COMMENT, (char)Constantes.CODE_DOUBLE_DOT, (char)Constantes.CODE_LETTER_T });
-                    // A line that does not start with a time stamp (a comment or the header) is
-                    // passed over for the next one.
+                    // A cell that is not a time stamp (a header or value cell) is passed over for
+                    // the next one.
                     if (DateTime.TryParseExact(strtimestamp, "yyyyMMddHHmmssfff", CultureInfo.InvariantCulture, DateTimeStyles.None, out timestamp))
                         break;
                 }
