@@ -90,6 +90,52 @@ namespace Tests
         }
 
         [Fact]
+        public void LongRecordingBrowsesBeyondTheCachedFrames()
+        {
+            const int N = 2600;
+            var writer = new YentaFileWriter(Path.Combine(dir, "rec"));
+            writer.AddChiller(1);
+            writer.SelectChiller(1);
+            writer.AddCompressor(1, "SN1");
+            writer.SelectCompressor("SN1");
+            writer.InitializeReadRecording(40000);
+            for (int i = 0; i < N; i++)
+                writer.WriteReadFrame(T0.AddSeconds(i), new ushort[,] { { 40000, (ushort)i } });
+            writer.StopRecording();
+            string path = Path.Combine(dir, "long.yenta");
+            writer.Save(path);
+            while (writer.HasPendingWorkers)
+                Thread.Sleep(20);
+
+            var reader = new YentaFileReader(path, Path.Combine(dir, "play"));
+            var reached = new List<DateTime>();
+            reader.DecompressionProgressUpdate += a => { if (a.EventType == YentaDataStreamEventType.YentaDataStreamExtractProgress) lock (reached) reached.Add(a.EndTime); };
+            reader.SetBraleRioStreams(reader.Identification.FindCompressor("SN1"));
+            // The data is over 64 KiB, so extraction reports a recorded time part way.
+            lock (reached) Assert.Contains(reached, t => t >= T0);
+            var frames = reader.CurrentReadData;
+            for (int i = 1; i < N; i++)
+            {
+                frames.Next();
+                Assert.Equal(i, frames.CurrentFrame.GetValue(40000));
+            }
+            for (int i = N - 2; i >= 0; i--)
+            {
+                frames.Previous();
+                Assert.Equal(i, frames.CurrentFrame.GetValue(40000));
+            }
+            frames.Seek(T0.AddSeconds(1500));
+            Assert.Equal(1500, frames.CurrentFrame.GetValue(40000));
+            for (int i = 0; i < 100; i++)
+                frames.Previous();
+            Assert.Equal(1400, frames.CurrentFrame.GetValue(40000));
+            for (int i = 0; i < 300; i++)
+                frames.Next();
+            Assert.Equal(1700, frames.CurrentFrame.GetValue(40000));
+            reader.Deinitialize();
+        }
+
+        [Fact]
         public void MissingCompressorIsReported()
         {
             var reader = new YentaFileReader(Record("b"), Path.Combine(dir, "play"));

@@ -26,5 +26,39 @@ namespace YentaData.Types
         {
             return frame.NextFrame != null && !frame.NextFrame.IsBlank && timeStamp >= frame.NextFrame.TimeStamp;
         }
+
+        /// <summary>
+        /// Puts the stream after the row of the newest frame held, where reading forwards goes on,
+        /// and returns that position. Reading backwards or seeking leaves it elsewhere.
+        /// </summary>
+        private long PositionAfterNewest()
+        {
+            ReadFrame blank = ReadFrame.GetNextBlank(CurrentFrame);
+            if (PositionOnRow((blank != null) ? blank.PreviousFrame : LastFrame))
+                ReadNextCSVRow();
+            return DataStream.Position;
+        }
+
+        /// <summary>
+        /// Puts the stream at the start of the row of the oldest frame held, where reading
+        /// backwards goes on, and returns that position.
+        /// </summary>
+        private long PositionAtOldest()
+        {
+            ReadFrame blank = ReadFrame.GetPreviousBlank(CurrentFrame);
+            PositionOnRow((blank != null) ? blank.NextFrame : FirstFrame);
+            return DataStream.Position;
+        }
+
+        private bool PositionOnRow(ReadFrame frame)
+        {
+            if (frame == null || frame.IsBlank)
+                return false;
+            // SeekFindCSV stops on the last row without testing it, also when the row sought is the
+            // one before it.
+            if (RegisterEventFrame.GetTimeStamp(SeekFindCSV((csv1, csv2) => (frame.TimeStamp >= RegisterEventFrame.GetTimeStamp(csv2)) ? 1 : (frame.TimeStamp < RegisterEventFrame.GetTimeStamp(csv1)) ? -1 : 0)) > frame.TimeStamp)
+                ReadPreviousCSVRow();
+            return true;
+        }
     }
 }

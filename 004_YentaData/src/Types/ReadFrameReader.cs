@@ -226,7 +226,7 @@ namespace YentaData.Types
                         // 3. Load more frames when nearing the end of the loaded frames
                         if (IsCachingEnabled &&
                             CurrentFrame.CountAfter < Capacity / 3 &&
-                            DataStream.Position < DataStream.Length)
+                            PositionAfterNewest() < DataStream.Length)
                         {
                             // The oldest frame is blanked before it is rotated to the tail, so
                             // that GetUnindexedNextFrames can refill it from the stream.
@@ -243,8 +243,8 @@ namespace YentaData.Types
                     public void Previous()
                     {
 
-                        // 1. Go to the previous frame
-                        if (CurrentFrame.PreviousFrame != null)
+                        // 1. Go to the previous frame; a blank frame before the first row holds no data
+                        if (CurrentFrame.PreviousFrame != null && !CurrentFrame.PreviousFrame.IsBlank)
                         {
                             CurrentFrame = CurrentFrame.PreviousFrame;
 
@@ -256,7 +256,7 @@ namespace YentaData.Types
                         // 3. Load more frames when nearing the start of the loaded frames
                         if (IsCachingEnabled &&
                             CurrentFrame.CountBefore < Capacity / 3 &&
-                            DataStream.Position > DataStartPosition)
+                            PositionAtOldest() > DataStartPosition)
                         {
                             // This mirrors Next: the newest frame is blanked and rotated to the
                             // head, and is then refilled from rows that come before it.
@@ -311,7 +311,7 @@ namespace YentaData.Types
                                 {
 
                                     // 3. target is after
-                                    if (targetTimeStamp > RegisterEventFrame.GetTimeStamp(csv2))
+                                    if (targetTimeStamp >= RegisterEventFrame.GetTimeStamp(csv2))
                                     {
                                         return 1;
 
@@ -345,6 +345,7 @@ namespace YentaData.Types
                                     CurrentFrame = CurrentFrame.NextFrame;
                                 }
                                 ReadFrame.MarkAsBlankToStart(CurrentFrame);
+                                ReadFrame.MarkAsBlankToEnd(CurrentFrame);
 
 
                                 // Load the following frames
@@ -353,7 +354,6 @@ namespace YentaData.Types
 
 
                                 // Load the preceding frames
-                                ReadFrame.MarkAsBlankToEnd(CurrentFrame);
                                 DataStream.Position = resultPosition;
                                 GetUnindexedPreviousFrames();
 
