@@ -1,6 +1,9 @@
 using System;
+using System.IO;
 using System.IO.Ports;
 using BraleRio.Model;
+using Communication.Modbus.Messages;
+using Communication.Modbus.ModbusException;
 
 namespace Communication.Modbus
 {
@@ -128,6 +131,101 @@ namespace Communication.Modbus
                 {
                     serialPort.ReadTimeout = value;
                 }
+            }
+        }
+
+        /// <summary>
+        /// Opens the serial port named by <see cref="PortName"/>.
+        /// </summary>
+        public override void Open()
+        {
+            lock (theObject)
+            {
+                try
+                {
+                    serialPort.Open();
+                }
+                catch (IOException e)
+                {
+                    throw new NoConnectionException(e);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Closes the serial port.
+        /// </summary>
+        public override void Close()
+        {
+            lock (theObject)
+            {
+                serialPort.Close();
+            }
+        }
+
+        /// <summary>
+        /// Sends the RTU request and reads its reply, whose length follows from its function
+        /// code, then checks the reply's CRC.
+        /// </summary>
+        protected override byte[] SendReceive(byte[] request)
+        {
+            byte[] reply = new byte[MessageBase.MAX_OFFSET];
+            int length;
+            lock (theObject)
+            {
+                try
+                {
+                    serialPort.DiscardInBuffer();
+                    serialPort.Write(request, 0, request.Length);
+                    // Slave address, function code and the first data byte.
+                    ReadFully(reply, 0, 3);
+                    length = ReplyLength(reply);
+                    ReadFully(reply, 3, length - 3);
+                }
+                catch (TimeoutException e)
+                {
+                    throw new ModbusTimeoutException(e);
+                }
+                catch (IOException e)
+                {
+                    throw new NoConnectionException(e);
+                }
+            }
+            Array.Resize(ref reply, length);
+
+            MessageBase response = new MessageBase();
+            response.RawMessage = reply;
+            ushort expectedCRC = MessageBase.CalculateCRC(reply, length - MessageBase.SIZE_CRC);
+            if (response.CRC != expectedCRC)
+                throw new CRCMismatchException(expectedCRC, response.CRC);
+            return reply;
+        }
+
+        /// <summary>
+        /// Length of an RTU reply from its first three bytes: an exception reply is 5 bytes,
+        /// a function 3 reply 5 plus its byte count, a function 6 or 16 reply 8.
+        /// </summary>
+        private static int ReplyLength(byte[] head)
+        {
+            ModbusFunction function = (ModbusFunction)head[MessageBase.OFFSET_FUNCTIONCODE];
+            if (((byte)function & 0x80) != 0)
+                return MessageBase.OFFSET_EXCEPTIONCODE + 1 + MessageBase.SIZE_CRC;
+            if (function == ModbusFunction.ReadHoldingRegisters)
+                return ReadResponse.OFFSET_DATA + head[ReadResponse.OFFSET_BYTECOUNT] + MessageBase.SIZE_CRC;
+            if (function == ModbusFunction.PresetSingleRegister || function == ModbusFunction.PresetMultipleRegisters)
+                return WriteMessageResponse.OFFSET_VALUE + sizeof(ushort) + MessageBase.SIZE_CRC;
+            MessageBase received = new MessageBase();
+            received.RawMessage = new byte[] { head[0], head[1], head[2] };
+            throw new InvalidResponseException(received, "unknown function code in the reply.");
+        }
+
+        private void ReadFully(byte[] buffer, int offset, int count)
+        {
+            while (count > 0)
+            {
+                int read = serialPort.Read(buffer, offset, count);
+                offset += read;
+                count -= read;
             }
         }
         #endregion

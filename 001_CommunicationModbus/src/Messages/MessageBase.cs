@@ -23,7 +23,7 @@ namespace Communication.Modbus.Messages
         /// <summary>
         /// Maximum size of a Modbus message.
         /// </summary>
-        public const ushort MAX_OFFSET = 0x7B; // 7B = 123; pg. 12-3 Modbus Specification 
+        public const ushort MAX_OFFSET = 0x100; // 256: the largest RTU frame (slave, PDU of 253, CRC); a 125-register read reply is 255.
         /// <summary>
         /// Minimumsize of a Modbus message.
         /// </summary>
@@ -127,7 +127,7 @@ namespace Communication.Modbus.Messages
                 // Fewer than 2 bytes cannot carry both the slave address and the function code.
                 if (value.Length < SIZE_MESSAGE_MINIMUM)
                     throw new ArgumentOutOfRangeException("RawMessage");
-                // MAX_OFFSET is 123, so 123 bytes are accepted and 124 are refused.
+                // MAX_OFFSET is 256, so 256 bytes are accepted and 257 are refused.
                 if (value.Length > MAX_OFFSET)
                     throw new ArgumentOutOfRangeException("RawMessage");
 
@@ -153,5 +153,23 @@ namespace Communication.Modbus.Messages
             }
         }
         #endregion
+
+        /// <summary>
+        /// Computes the Modbus RTU CRC-16 (polynomial 0xA001 reflected, start 0xFFFF) of the
+        /// first <paramref name="count"/> bytes; it is sent low byte first, as <see cref="CRC"/> reads it.
+        /// </summary>
+        public static ushort CalculateCRC(byte[] data, int count)
+        {
+            ushort crc = 0xFFFF;
+            for (int i = 0; i < count; i++)
+            {
+                crc ^= data[i];
+                for (int bit = 0; bit < 8; bit++)
+                {
+                    crc = (ushort)((crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1);
+                }
+            }
+            return crc;
+        }
     }
 }

@@ -39,12 +39,12 @@ namespace Communication.Modbus.Messages
           {
             byte[] tempBytes = new byte[2];
             Array.Copy(RawMessage, OFFSET_QUANTITY, tempBytes, 0, 2);
-            // Bytes 4 and 5, decoded in the same machine byte order as BaseAddress.
-            return BitConverter.ToUInt16(tempBytes, 0);
+            // Bytes 4 and 5, big-endian like BaseAddress.
+            return (ushort)((tempBytes[0] << 8) | tempBytes[1]);
           }
           set
           {
-            Array.Copy(BitConverter.GetBytes(value), 0, RawMessage, OFFSET_QUANTITY, 2);
+            Array.Copy(new byte[] { (byte)(value >> 8), (byte)value }, 0, RawMessage, OFFSET_QUANTITY, 2);
           }
         }
         #endregion

@@ -84,7 +84,8 @@ namespace Communication.Modbus.Messages
             {
               // Any trailing CRC bytes are not excluded from availableWords, so a short byte count
               // is what keeps them out of the data.
-              retData[index] = BitConverter.ToUInt16(RawMessage, OFFSET_DATA + index * sizeof(UInt16));
+              int offset = OFFSET_DATA + index * sizeof(UInt16);
+              retData[index] = (UInt16)((RawMessage[offset] << 8) | RawMessage[offset + 1]);
             }
             
             return retData;

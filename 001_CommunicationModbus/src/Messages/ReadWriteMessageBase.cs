@@ -41,15 +41,14 @@ namespace Communication.Modbus.Messages
           {
             byte[] tempBytes = new byte[ADDRESS_BASE_OFFSET];
             Array.Copy(RawMessage, OFFSET_ADDRESS, tempBytes, 0, ADDRESS_BASE_OFFSET);
-            // BitConverter follows machine byte order, little-endian on x86, while Modbus fields
-            // are big-endian; a change here alters what every stored message reads as.
-            return BitConverter.ToUInt16(tempBytes, 0);
+            // Modbus fields are big-endian: high byte first.
+            return (ushort)((tempBytes[0] << 8) | tempBytes[1]);
           }
           set
           {
             // Writes bytes 2 and 3 in place, so the frame must already be long enough; Array.Copy
             // throws otherwise.
-            Array.Copy(BitConverter.GetBytes(value), 0, RawMessage, OFFSET_ADDRESS, ADDRESS_BASE_OFFSET);
+            Array.Copy(new byte[] { (byte)(value >> 8), (byte)value }, 0, RawMessage, OFFSET_ADDRESS, ADDRESS_BASE_OFFSET);
           }
         }
 

@@ -22,6 +22,24 @@ namespace Communication.Modbus.Messages
         public const ushort OFFSET_VALUE = 0x04;
         #endregion
 
+        #region Constructors
+        /// <summary>
+        /// Initializes an empty message; set <see cref="MessageBase.RawMessage"/> before use.
+        /// </summary>
+        public WriteMessageResponse()
+        {
+        }
+
+        /// <summary>
+        /// Initializes a zeroed message of <see cref="MessageSize"/> bytes with the given function code.
+        /// </summary>
+        public WriteMessageResponse(ModbusFunction function)
+        {
+            RawMessage = new byte[MessageSize];
+            FunctionCode = function;
+        }
+        #endregion
+
         #region Message Base Implementation
         /// <summary>
         /// Gets the size of the message.
@@ -29,9 +47,8 @@ namespace Communication.Modbus.Messages
         protected override int MessageSize
         {
             get {
-              // Same 6 bytes as the base size; the multiplication by sizeof(byte) leaves the value
-              // unchanged.
-              return MIN_OFFSET + sizeof(byte) + ADDRESS_BASE_OFFSET * sizeof(byte) + SIZE_CRC;
+              // The base's 6 bytes plus the 2-byte value: 8, as a function 6 or 16 reply (RTU).
+              return MIN_OFFSET + sizeof(byte) + ADDRESS_BASE_OFFSET * sizeof(byte) + sizeof(ushort) + SIZE_CRC;
             }
         }
         #endregion
@@ -49,7 +66,7 @@ namespace Communication.Modbus.Messages
               // instead of throwing.
               if (RawMessage.Length >= OFFSET_VALUE + sizeof(ushort))
               {
-                value = BitConverter.ToUInt16(RawMessage, OFFSET_VALUE);
+                value = (ushort)((RawMessage[OFFSET_VALUE] << 8) | RawMessage[OFFSET_VALUE + 1]);
               }
               else
               {
@@ -61,7 +78,7 @@ namespace Communication.Modbus.Messages
             set
             {
               // Unlike the getter this is not guarded, so a frame shorter than 6 bytes throws.
-              Array.Copy(BitConverter.GetBytes(value), 0, RawMessage, OFFSET_VALUE, sizeof(ushort));
+              Array.Copy(new byte[] { (byte)(value >> 8), (byte)value }, 0, RawMessage, OFFSET_VALUE, sizeof(ushort));
             }
         }
         #endregion

@@ -10,12 +10,26 @@ namespace Communication.Modbus.ModbusException
         #region Variables
 
         /// <summary>
-        /// Both values are set only by derived classes through the protected setters.
+        /// Both values are set by the constructor.
         /// </summary>
         private ushort _expectedCRC;
         private ushort _recivedCRC;
 
         #endregion Variables
+
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance with the CRC computed over the reply and the one it carried.
+        /// </summary>
+        public CRCMismatchException(ushort expectedCRC, ushort returnedCRC)
+            : base(string.Format("CRC mismatch: expected 0x{0:X4}, received 0x{1:X4}.", expectedCRC, returnedCRC))
+        {
+            ExpectedCRC = expectedCRC;
+            ReturnedCRC = returnedCRC;
+        }
+
+        #endregion Constructors
 
         #region Properties
 
@@ -33,8 +47,7 @@ namespace Communication.Modbus.ModbusException
         /// </summary>
         public ushort ExpectedCRC
         {
-            // Left at 0 unless a derived class sets it, so 0 does not by itself mean a computed
-            // CRC of zero.
+            // Computed over the received reply by the connection that threw this.
             get { return _expectedCRC; }
             protected set { _expectedCRC = value; }
         }

@@ -14,13 +14,27 @@ namespace Communication.Modbus.ModbusException
         #region Members
 
         /// <summary>
-        /// The device's exception code; it is set only through the protected setter.
+        /// The device's exception code; it is set by the constructor.
         /// </summary>
         private ModbusExceptionCode _exceptionCode;
         private ModbusFunction _responseCode;
         private ReadWriteMessageBase _theMessageResponse;
 
         #endregion Members
+
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance from the function code and exception code of the reply.
+        /// </summary>
+        public ErrorResponseException(ModbusFunction responseCode, ModbusExceptionCode exceptionCode)
+            : base(string.Format("Modbus exception reply 0x{0:X2} to function 0x{1:X2}.", (byte)exceptionCode, (byte)responseCode))
+        {
+            ResponseCode = responseCode;
+            ExceptionCode = exceptionCode;
+        }
+
+        #endregion Constructors
 
         #region Properties
 

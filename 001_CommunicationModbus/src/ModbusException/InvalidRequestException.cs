@@ -18,6 +18,19 @@ namespace Communication.Modbus.ModbusException
 
         #endregion Variables
 
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance for a request refused for the given reason.
+        /// </summary>
+        public InvalidRequestException(InvalidRequestType type)
+            : base("Invalid Modbus request: " + type + ".")
+        {
+            ErrorType = type;
+        }
+
+        #endregion Constructors
+
         #region Properties
         /// <summary>
         /// Gets the type of Modbus connection.
@@ -29,13 +42,13 @@ namespace Communication.Modbus.ModbusException
         }
 
         /// <summary>
-        /// Gets the type of error that occurred in the <see cref="ModbusClient.PresetMultipleRegisters(ushort, ushort[])"/>
+        /// Gets the type of error that occurred in the <see cref="ModbusConnectionBase.PresetMultipleRegisters(ushort, ushort[])"/>
         /// request.
         /// </summary>
         public InvalidRequestType ErrorType
         {
             get { return _type; }
-            // Derived classes set this to say why the request was refused.
+            // Set by the constructor to say why the request was refused.
             protected set { _type = value; }
         }
         #endregion Properties

@@ -4,7 +4,7 @@ namespace Communication.Modbus.ModbusException
 {
     /// <summary>
     /// Thrown when the response returned it not a reply to your
-    /// call to <see cref="ModbusClient.PresetMultipleRegisters"/>, but it is a
+    /// call to <see cref="ModbusConnectionBase.PresetMultipleRegisters"/>, but it is a
     /// valid message.
     /// </summary>
     public class InvalidResponseException : global::Communication.Modbus.ModbusException.ModbusException
@@ -13,6 +13,14 @@ namespace Communication.Modbus.ModbusException
 
         private MessageBase _receivedMessage;
 
+        /// <summary>
+        /// Initializes a new instance for a received message that does not answer the request.
+        /// </summary>
+        public InvalidResponseException(MessageBase receivedMessage, string reason)
+            : base("Invalid Modbus response: " + reason)
+        {
+            ReceivedMessage = receivedMessage;
+        }
 
         /// <summary>
         /// Gets the type of Modbus connection.
@@ -30,7 +38,7 @@ namespace Communication.Modbus.ModbusException
         public MessageBase ReceivedMessage
         {
             get { return _receivedMessage; }
-            // Only derived classes set this, so it is null unless one does.
+            // Set by the constructor to the message that was received.
             protected set { _receivedMessage = value; }
         }
     }

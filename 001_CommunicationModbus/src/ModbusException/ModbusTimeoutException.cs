@@ -1,3 +1,4 @@
+using System;
 using System.IO.Ports;
 
 namespace Communication.Modbus.ModbusException
@@ -7,6 +8,13 @@ namespace Communication.Modbus.ModbusException
     /// </summary>
     public class ModbusTimeoutException : global::Communication.Modbus.ModbusException.ModbusException
     {
+        #region Constructors
+        public ModbusTimeoutException(Exception innerException)
+            : base("The Modbus device did not answer in time.", innerException)
+        {
+        }
+        #endregion
+
         #region Properties
         /// <summary>
         /// Gets the type of Modbus connection.

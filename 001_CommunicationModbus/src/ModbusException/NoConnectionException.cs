@@ -1,3 +1,5 @@
+using System;
+
 namespace Communication.Modbus.ModbusException
 {
     /// <summary>
@@ -5,6 +7,18 @@ namespace Communication.Modbus.ModbusException
     /// </summary>
     public class NoConnectionException : global::Communication.Modbus.ModbusException.ModbusException
     {
+        #region Constructors
+        public NoConnectionException()
+            : base("The Modbus connection is not open.")
+        {
+        }
+
+        public NoConnectionException(Exception innerException)
+            : base("The Modbus connection is lost or cannot be opened: " + innerException.Message, innerException)
+        {
+        }
+        #endregion
+
         #region Properties
         /// <summary>
         /// Gets the type of Modbus connection.
