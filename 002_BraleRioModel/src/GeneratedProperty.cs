@@ -31,6 +31,11 @@ namespace BraleRio.Model
 
 		public VariablePropertyType Type { get; private set; }
 
+		public GeneratedProperty(VariablePropertyType type)
+		{
+			this.Type = type;
+		}
+
 		#endregion
 	}
 }

@@ -27,6 +27,13 @@ namespace BraleRio.Model
 		#endregion
 		#region Declare
 
+		public Register()
+		{
+			this.Targets = new System.Collections.Generic.List<UnitConversion.Types.CompressorVariableBase>();
+			this.ReadRestrictionLevel = DEFAULT_READRESTRICTIONLEVEL;
+			this.WriteRestrictionLevel = DEFAULT_WRITERESTRICTIONLEVEL;
+		}
+
 		public ushort Address { get; set; }
 		public System.Collections.Generic.List<UnitConversion.Types.CompressorVariableBase> Targets { get; set; }
 
@@ -79,6 +86,14 @@ namespace BraleRio.Model
 		/// Default is <see cref="RestrictionLevel.Denied"/>
 		/// </summary>
 		public RestrictionLevel WriteRestrictionLevel { get; set; }
+
+		/// <summary>
+		/// True when the controller takes writes for this register through <see cref="WriteValue"/>
+		/// rather than <see cref="Value"/>.
+		/// </summary>
+		public bool ReadWriteDifferent { get; set; }
+
+		public ushort WriteValue { get; set; }
 
 		#endregion
 		#region INotifyPropertyChanged

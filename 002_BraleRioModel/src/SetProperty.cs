@@ -9,6 +9,12 @@ namespace BraleRio.Model
 	[AttributeUsage(AttributeTargets.Property, AllowMultiple = true)]
 	public sealed class SetProperty : Attribute
 	{
+		public SetProperty(string name, object value)
+		{
+			this.name = name;
+			this.value = value;
+		}
+
 		#region Declare
 
 		private object value;

@@ -19,6 +19,12 @@ namespace BraleRio.Model
 		public const string DEFAULT_PROPERTYNAME = "Source";
 
 		#endregion
+
+		public UseRegister(ushort address)
+		{
+			this.address = address;
+		}
+
 		#region Register
 
 		private ushort address;
@@ -39,7 +45,7 @@ namespace BraleRio.Model
 		private RestrictionLevel readRestrictionLevel;
 		public RestrictionLevel ReadRestrictionLevel { get { return this.readRestrictionLevel; } set { this.readRestrictionLevel = value; } }
 
-		private RestrictionLevel writeRestrictionLevel;
+		private RestrictionLevel writeRestrictionLevel = Register.DEFAULT_WRITERESTRICTIONLEVEL;
 		public RestrictionLevel WriteRestrictionLevel { get { return this.writeRestrictionLevel; } set { this.writeRestrictionLevel = value; } }
 
 		private OEMDisplayLevel oemDisplay;
@@ -59,6 +65,11 @@ namespace BraleRio.Model
 
 		private string hideFromFWVersionString;
 		public string HideFromFWVersionString { get { return this.hideFromFWVersionString; } set { this.hideFromFWVersionString = value; } }
+
+		/// <summary>
+		/// Marks a register the controller writes through a separate write value.
+		/// </summary>
+		public bool ReadWriteDifferent { get; set; }
 
 		#endregion
 	}

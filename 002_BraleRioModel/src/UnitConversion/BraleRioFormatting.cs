@@ -147,7 +147,18 @@ namespace BraleRio.Model.UnitConversion
 
 		public static string Country { get; set; }
 
-		public static ResourceManager Resources { get; }
+		/// <summary>
+		/// The texts embedded as "Lang.en.default"; a key with no text gives null.
+		/// </summary>
+		public static ResourceManager Resources { get; } = new ResourceManager(String.Format(FORMAT_NAMESPACE_LANG, DEFAULT_LANGUAGE, DEFAULT_COUNTRY), typeof(BraleRioFormatting).Assembly);
+
+		/// <summary>
+		/// The text of a resource key, or the key itself when there is none.
+		/// </summary>
+		public static string GetString(string key)
+		{
+			return Resources.GetString(key) ?? key;
+		}
 
 		public static ResourceManager Resources_Specific { get; }
 

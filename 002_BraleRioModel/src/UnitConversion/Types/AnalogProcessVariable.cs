@@ -21,6 +21,8 @@ namespace BraleRio.Model.UnitConversion.Types
 		/// </summary>
 		public override ushort Address { get { return this.Mode.Address; } }
 
+		protected override Register ValueRegister { get { return this.Variable; } }
+
 		public override string AddressString
 		{
 			get { return String.Format("0x{0:X4}/0x{1:X4}", this.Address, this.Variable.Address); }

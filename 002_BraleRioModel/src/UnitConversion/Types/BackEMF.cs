@@ -26,6 +26,14 @@ namespace BraleRio.Model.UnitConversion.Types
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
 		public Register VariableScale { get { return this.variableScale; } set { this.variableScale = value; } }
 
+		/// <summary>
+		/// Writing is supported only when a Mask is given.
+		/// </summary>
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Mask)]
+		public ushort? Mask { get; set; }
+
+		protected override Register ValueRegister { get { return this.ActualSpeed; } }
+
 		public override ushort Address { get { return this.ActualSpeed.Address; } }
 
 		public override string AddressString

@@ -1,6 +1,5 @@
 using System;
 using BraleRio.Model.Xml;
-using BraleRio.Model.Variables;
 
 namespace BraleRio.Model.UnitConversion.Types {
     

@@ -1,7 +1,4 @@
 using System;
-using BraleRio.Model.Extensions;
-using BraleRio.Model.Exceptions;
-using BraleRio.Model.Variables;
 
 namespace BraleRio.Model.UnitConversion.Types {
 

@@ -10,7 +10,8 @@ namespace BraleRio.Model.UnitConversion.Types
 	{
 		#region Declare
 
-		private ushort mask;
+		private ushort mask = 0x0001;
+		private ushort unmasked_value;
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Mask)]
 		public ushort Mask { get { return this.mask; } set { this.mask = value; } }
 

@@ -1,5 +1,4 @@
 using BraleRio.Model.Xml;
-using BraleRio.Model.Variables;
 
 namespace BraleRio.Model.UnitConversion.Types {
     /// <summary>

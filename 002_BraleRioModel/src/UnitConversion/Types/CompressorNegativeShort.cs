@@ -1,7 +1,5 @@
 using System;
 using BraleRio.Model.Xml;
-using BraleRio.Model.Variables;
-using BraleRio.Model.Exceptions;
 
 namespace BraleRio.Model.UnitConversion.Types
 {

@@ -14,10 +14,10 @@ namespace BraleRio.Model.UnitConversion.Types
 		#region Declare
 
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Mask)]
-		public ushort Mask { get; set; }
+		public ushort Mask { get; set; } = 0xFFFF;
 
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Scale)]
-		public float Scale { get; set; }
+		public float Scale { get; set; } = 1f;
 
 		/// <summary>
 		/// The <see cref="Mask"/> is applied to this memory address.  Both registers are combined into an unmasked integer.
@@ -37,11 +37,9 @@ namespace BraleRio.Model.UnitConversion.Types
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
 		public Register TotalSeconds { get; set; }
 
-		/// <summary>
-		/// When both Hours and MinSec are null this reads MinSec.Address and throws; at least one
-		/// of the two must be mapped.
-		/// </summary>
-		public override ushort Address { get { return (ushort)(this.AnyRegister == this.Hours ? this.Hours.Address : this.MinSec.Address); } }
+		public override ushort Address { get { return this.AnyRegister.Address; } }
+
+		protected override Register ValueRegister { get { return this.MinSec ?? this.TotalSeconds; } }
 
 		public override string AddressString
 		{

@@ -11,6 +11,9 @@ namespace BraleRio.Model.UnitConversion.Types
 	{
 		#region Declare
 
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Scale)]
+		public float Scale { get; set; } = 1f;
+
 		private Register upper;
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
 		public Register Upper { get { return this.upper; } set { this.upper = value; } }

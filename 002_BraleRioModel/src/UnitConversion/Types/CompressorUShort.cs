@@ -11,7 +11,7 @@ namespace BraleRio.Model.UnitConversion.Types
 	{
 		#region Declare
 
-		private ushort mask;
+		private ushort mask = 0xFFFF;
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Mask)]
 		public ushort Mask { get { return this.mask; } set { this.mask = value; } }
 

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Windows.Forms;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
 namespace BraleRio.Model.UnitConversion.Types
 {
 	/// <summary>
@@ -92,25 +94,123 @@ namespace BraleRio.Model.UnitConversion.Types
 
 		public abstract object Value { get; set; }
 
-		public string ValueText { get; }
+		public virtual string ValueText { get { return this.ToString(); } }
 
-		public abstract void Parse(string input);
+		/// <summary>
+		/// Sets Value from text in the type of the current value; text that does not fit throws a
+		/// FormatException.
+		/// </summary>
+		public virtual void Parse(string input)
+		{
+			object current = this.Value;
+			this.Value = Convert.ChangeType(input.Trim(), null == current ? typeof(string) : current.GetType(), CultureInfo.CurrentCulture);
+		}
 
 		/// <summary>
 		/// Returns the raw register words; SetRawValue must accept the same words in the same order
 		/// for a value to round-trip.
 		/// </summary>
-		public abstract ushort[] GetRawValue();
+		public virtual ushort[] GetRawValue()
+		{
+			return this.MappedRegisters.Select(r => r.Value).ToArray();
+		}
 
-		public abstract void SetRawValue(params ushort[] values);
+		/// <summary>
+		/// Stores the words straight into the registers, as a read from the controller does; it
+		/// raises no user update.
+		/// </summary>
+		public virtual void SetRawValue(params ushort[] values)
+		{
+			Register[] registers = this.MappedRegisters;
+			for (int i = 0; i < registers.Length && i < values.Length; i++)
+				registers[i].Value = values[i];
+		}
+
+		/// <summary>
+		/// The registers mapped onto this variable's register properties, in declaration order.
+		/// </summary>
+		protected Register[] MappedRegisters
+		{
+			get
+			{
+				return this.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+					.Where(p => p.PropertyType == typeof(Register) && p.GetIndexParameters().Length == 0)
+					.Select(p => (Register)p.GetValue(this))
+					.Where(r => null != r)
+					.Distinct()
+					.ToArray();
+			}
+		}
 
 		/// <summary>
 		/// The int argument sets how far to step; the bool result tells whether the value was
 		/// changed.
 		/// </summary>
-		public abstract bool Step(int scale);
+		public virtual bool Step(int scale)
+		{
+			object before = this.Value;
+			if (!this.IsNumeric || null == before)
+				return false;
+			this.Value = Convert.ChangeType(Convert.ToDouble(before) + scale, before.GetType());
+			return !before.Equals(this.Value);
+		}
 
-		public abstract override string ToString();
+		public override string ToString()
+		{
+			object value = this.Value;
+			return null == value ? String.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
+		}
+
+		/// <summary>
+		/// Parses the first argument, when there is one, and gives the value text.
+		/// </summary>
+		public virtual string ExecuteCommand(params string[] values)
+		{
+			if (null != values && values.Length > 0)
+				this.Parse(values[0]);
+			return this.ValueText;
+		}
+
+		/// <summary>
+		/// The register that holds the value word; AnalogProcessVariable and its kin write it
+		/// through <see cref="Register_Value"/>.
+		/// </summary>
+		protected virtual Register ValueRegister { get { return this.MappedRegisters.FirstOrDefault(); } }
+
+		/// <summary>
+		/// Reads or writes the value register as one word; a negative number is stored as its
+		/// 16-bit two's complement.
+		/// </summary>
+		protected object Register_Value
+		{
+			get { return this.ValueRegister.Value; }
+			set
+			{
+				this.ValueRegister.Value = unchecked((ushort)(int)Math.Round(Convert.ToDouble(value)));
+				this.OnUserRegisterUpdate(this.ValueRegister);
+			}
+		}
+
+		/// <summary>
+		/// Set by <see cref="CompressorModelBase"/>: the register the main UseRegister names, and the
+		/// model's user update.
+		/// </summary>
+		internal Register mainRegister;
+		internal Action<Register> userRegisterUpdate;
+
+		/// <summary>
+		/// Tells the model that a caller changed these registers, so a link writes them to the
+		/// controller.
+		/// </summary>
+		protected void OnUserRegisterUpdate(params Register[] registers)
+		{
+			foreach (Register register in registers)
+			{
+				if (null != register && null != this.userRegisterUpdate)
+					this.userRegisterUpdate(register);
+			}
+			this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(this.Value)));
+		}
 
 		public event PropertyChangedEventHandler PropertyChanged;
 

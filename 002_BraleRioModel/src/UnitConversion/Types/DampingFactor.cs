@@ -1,5 +1,3 @@
-using BraleRio.Model.Variables;
-using BraleRio.Model.Exceptions;
 
 namespace BraleRio.Model.UnitConversion.Types {
     public class DampingFactor : CompressorVariable<float> {

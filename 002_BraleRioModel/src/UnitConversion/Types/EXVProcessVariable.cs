@@ -18,6 +18,8 @@ namespace BraleRio.Model.UnitConversion.Types
 
 		public override ushort Address { get { return this.Mode.Address; } }
 
+		protected override Register ValueRegister { get { return this.Variable; } }
+
 		public override string AddressString
 		{
 			get { return $"0x{this.Address:X4}/0x{this.Variable.Address:X4}"; }

@@ -1,7 +1,4 @@
-using System.Windows.Forms;
-using BraleRio.Model.UnitConversion.Attributes;
 using BraleRio.Model.Xml;
-using BraleRio.Model.UnitConversionAttributes;
 namespace BraleRio.Model.UnitConversion.Types
 {
 	/// <summary>

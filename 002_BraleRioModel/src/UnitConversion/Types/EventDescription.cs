@@ -12,6 +12,18 @@ namespace BraleRio.Model.UnitConversion.Types
 	{
 		#region Declare
 
+		private System.Resources.ResourceManager _resourceManager { get { return BraleRioFormatting.Resources; } }
+
+		/// <summary>
+		/// Gives the text of entry number value of a comma-separated key list; a value past the list
+		/// shows as its number.
+		/// </summary>
+		public static string TranslateModeEvent(string modes, ushort value)
+		{
+			string[] keys = null == modes ? new string[0] : modes.Split(',');
+			return value < keys.Length ? BraleRioFormatting.GetString(keys[value]) : value.ToString();
+		}
+
 		private Register type;
 		private Register subType;
 		private Register word2;

@@ -1,6 +1,4 @@
 using System;
-using BraleRio.Model.UnitConversion.Attributes;
-using BraleRio.Model.UnitConversionAttributes;
 namespace BraleRio.Model.UnitConversion.Types
 {
 	public class MainsFrequencyIndexedMode : IndexedMode

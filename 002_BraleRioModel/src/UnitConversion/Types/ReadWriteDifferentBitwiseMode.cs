@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BraleRio.Model.UnitConversion.Attributes;
-using BraleRio.Model.UnitConversionAttributes;
 namespace BraleRio.Model.UnitConversion.Types
 {
 	public class ReadWriteDifferentBitwiseMode : BitwiseMode

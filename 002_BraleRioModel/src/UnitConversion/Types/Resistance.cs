@@ -1,4 +1,3 @@
-using BraleRio.Model.UnitConversion.Utility;
 
 namespace BraleRio.Model.UnitConversion.Types
 {

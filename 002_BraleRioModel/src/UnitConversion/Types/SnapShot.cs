@@ -5,7 +5,7 @@ namespace BraleRio.Model.UnitConversion.Types
 	/// <summary>
 	/// A fixed-point value paired with a Units register.
 	/// </summary>
-	public class SnapShot : CompressorFixed
+	public class SnapshotTemperature : CompressorFixed
 	{
 		#region Declare
 

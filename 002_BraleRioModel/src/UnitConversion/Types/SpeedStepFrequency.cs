@@ -1,6 +1,4 @@
 using System;
-using BraleRio.Model.Variables;
-using BraleRio.Model.Exceptions;
 
 namespace BraleRio.Model.UnitConversion.Types
 {

@@ -19,7 +19,9 @@ namespace BraleRio.Model.UnitConversion.Types
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
 		public Register MinSec { get; set; }
 
-		public override ushort Address { get { return this.Date.Address; } }
+		private DateTime timestamp;
+
+		public override ushort Address { get { return this.MinSec.Address; } }
 
 		public ushort AddressFL { get { return this.Hour.Address; } }
 
@@ -44,7 +46,18 @@ namespace BraleRio.Model.UnitConversion.Types
 		{
 			get
 			{
-				// Returns the last value that was written, and never decodes the registers.
+				// Decodes the three words; unread or invalid words give DateTime.MinValue.
+				if (null == this.Date || !this.Date.hasValue || !this.Hour.hasValue || !this.MinSec.hasValue)
+					return DateTime.MinValue;
+				try
+				{
+					this.timestamp = new DateTime(2000 + (this.Date.Value & 0xFF), this.Date.Value >> 8, this.Hour.Value >> 8,
+						this.Hour.Value & 0xFF, this.MinSec.Value >> 8, this.MinSec.Value & 0xFF);
+				}
+				catch (ArgumentOutOfRangeException)
+				{
+					return DateTime.MinValue;
+				}
 				return this.timestamp;
 			}
 			set
@@ -55,11 +68,27 @@ namespace BraleRio.Model.UnitConversion.Types
 
 					// Date keeps years since 2000 in the low byte and the month in the high byte,
 					// so March 2023 gives 0x0317.
-					this.Date.Value = (ushort)((this.timestamp.Year - 2000) | (this.timestamp.Month << 8));
-					this.Hour.Value = (ushort)this.timestamp.Day;
-					this.MinSec.Value = (ushort)((this.timestamp.Minute << 8) | this.timestamp.Second);
+					// Hour keeps the day in the high byte and the hour in the low byte.
+					ushort[] words = GetNewTimeStamp(date);
+					this.MinSec.Value = words[0];
+					this.Hour.Value = words[1];
+					this.Date.Value = words[2];
+					this.OnUserRegisterUpdate(this.MinSec, this.Hour, this.Date);
 				}
 			}
+		}
+
+		/// <summary>
+		/// The MinSec, Hour and Date words of a time, in address order from MinSec.
+		/// </summary>
+		public static ushort[] GetNewTimeStamp(DateTime date)
+		{
+			return new ushort[]
+			{
+				(ushort)((date.Minute << 8) | date.Second),
+				(ushort)((date.Day << 8) | date.Hour),
+				(ushort)((date.Year - 2000) | (date.Month << 8)),
+			};
 		}
 
 		#endregion

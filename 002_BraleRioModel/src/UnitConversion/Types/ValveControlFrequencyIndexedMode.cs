@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
-using BraleRio.Model.UnitConversion.Attributes;
-using BraleRio.Model.UnitConversionAttributes;
 namespace BraleRio.Model.UnitConversion.Types
 {
 	public class ValveControlFrequencyIndexedMode : IndexedMode

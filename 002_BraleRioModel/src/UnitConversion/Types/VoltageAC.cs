@@ -1,0 +1,9 @@
+namespace BraleRio.Model.UnitConversion.Types
+{
+	/// <summary>
+	/// An AC voltage: the register times Scale.
+	/// </summary>
+	public class VoltageAC : CompressorVariable<float>
+	{
+	}
+}
