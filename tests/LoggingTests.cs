@@ -24,7 +24,8 @@ namespace Tests
             {
                 DataRow row = writer.GetNewCSVRow();
                 row["TimeStamp"] = (i * 10).ToString();
-                row["40001"] = (ushort)(100 + i);
+                // the last row is the longest, so that the first middle of the bisection falls in it
+                row["40001"] = i < 3 ? (object)(ushort)(100 + i) : "103" + new string(' ', 40);
                 writer.WriteCSVRow(row);
             }
             writer.Close();
@@ -42,28 +43,32 @@ namespace Tests
             reader.SeekFindCSV((previous, next) =>
                 25 > int.Parse((string)next["TimeStamp"]) ? 1 : 25 < int.Parse((string)previous["TimeStamp"]) ? -1 : 0);
             Assert.Equal("102", reader.ReadNextCSVRow()["40001"]);
-            Assert.Equal("103", reader.ReadNextCSVRow()["40001"]);
+            Assert.StartsWith("103", (string)reader.ReadNextCSVRow()["40001"]);
             Assert.Null(reader.ReadNextCSVRow());
 
             // a target before the first row stays on the first row, one after the last on the last
             reader.SeekFindCSV((previous, next) => -1);
             Assert.Equal("101", reader.ReadNextCSVRow()["40001"]);
             reader.SeekFindCSV((previous, next) => 1);
-            Assert.Equal("103", reader.ReadNextCSVRow()["40001"]);
+            Assert.StartsWith("103", (string)reader.ReadNextCSVRow()["40001"]);
+            // target 20 is the row before the last one
+            reader.SeekFindCSV((previous, next) =>
+                20 >= int.Parse((string)next["TimeStamp"]) ? 1 : 20 < int.Parse((string)previous["TimeStamp"]) ? -1 : 0);
+            Assert.Equal("102", reader.ReadNextCSVRow()["40001"]);
             reader.Close();
         }
 
         [Fact]
         public void LoggedErrorLandsInTheLogFile()
         {
-            Logging.Logging.ApplicationLogsPath = Path.Combine(Path.GetTempPath(), "logs" + Guid.NewGuid().ToString("N"));
-            Logging.Logging.Error("compressor link lost", new InvalidOperationException("no reply"));
+            string message = "compressor link lost " + Guid.NewGuid();
+            Logging.Logging.Error(message, new InvalidOperationException("no reply"));
             Assert.True(Logging.Logging.IsInitialized);
             string text;
             using (var log = new StreamReader(new FileStream(Path.Combine(Logging.Logging.ApplicationLogsPath, "CompressorService.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 text = log.ReadToEnd();
             Assert.Contains("ERROR", text);
-            Assert.Contains("compressor link lost", text);
+            Assert.Contains(message, text);
             Assert.Contains("no reply", text);
         }
     }

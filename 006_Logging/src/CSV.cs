@@ -209,6 +209,11 @@ namespace Logging
                     long next = DataStream.Position;
                     DataRow nextRow = ReadNextCSVRow();
                     DataStream.Position = middle;
+                    if (nextRow == null && middle > low)
+                    {
+                        high = middle;
+                        continue;
+                    }
                     if (previousRow == null || nextRow == null)
                         return previousRow;
                     int result = tester(previousRow, nextRow);

@@ -54,10 +54,7 @@ namespace YentaData.Types
         {
             if (frame == null || frame.IsBlank)
                 return false;
-            // SeekFindCSV stops on the last row without testing it, also when the row sought is the
-            // one before it.
-            if (RegisterEventFrame.GetTimeStamp(SeekFindCSV((csv1, csv2) => (frame.TimeStamp >= RegisterEventFrame.GetTimeStamp(csv2)) ? 1 : (frame.TimeStamp < RegisterEventFrame.GetTimeStamp(csv1)) ? -1 : 0)) > frame.TimeStamp)
-                ReadPreviousCSVRow();
+            SeekFindCSV((csv1, csv2) => (frame.TimeStamp >= RegisterEventFrame.GetTimeStamp(csv2)) ? 1 : (frame.TimeStamp < RegisterEventFrame.GetTimeStamp(csv1)) ? -1 : 0);
             return true;
         }
     }
