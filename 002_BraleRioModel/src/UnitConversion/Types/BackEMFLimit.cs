@@ -19,8 +19,10 @@ namespace BraleRio.Model.UnitConversion.Types {
             set
             {
                 Source.Editing = true;
-                // Squares value / Scale, and the cast truncates toward zero.
-                Source.Value = (ushort)Math.Pow((double)((float)value / 1000 / (Scale / 1000)), 2 / 1);
+                // Inverse of the getter: 4 * (value / (Scale / 1000))^2, and the cast truncates
+                // toward zero.
+                Source.Value = (ushort)(Math.Pow((double)((float)value / (Scale / 1000)), 2) * 2 * 2);
+                this.OnUserRegisterUpdate(Source);
             }
         }
     

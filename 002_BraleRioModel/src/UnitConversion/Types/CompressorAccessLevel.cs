@@ -44,6 +44,7 @@ namespace BraleRio.Model.UnitConversion.Types
 				if (null == value || !(value is AccessLevel)) return;
 				AccessLevel accessLevel = (AccessLevel)value;
 				this.Source.Value = (ushort)accessLevel;
+				this.OnUserRegisterUpdate(this.Source);
 			}
 		}
 

@@ -53,18 +53,19 @@ namespace BraleRio.Model.UnitConversion.Types
 						ushort masked = (ushort)((ushort)this.register.Value & this.mask);
 						unmasked_value = (ushort)((ushort)this.register.Value & ~this.mask);
 
-						// A true value sets the mask bits and keeps the others; a false value
-						// stores only the masked bits of the old value with the mask removed,
-						// which is 0.
-						fValue = (ushort)(((bool)value) ? (ushort)(mask | unmasked_value) : (ushort)(masked & ~mask));
+						// A true value sets the mask bits and a false value clears them; the other
+						// bits are kept.
+						fValue = (ushort)(((bool)value) ? (ushort)(mask | unmasked_value) : unmasked_value);
 					}
 					else
 					{
-						// Without RetainUnmaskedValues this writes 1 or 0 and ignores the mask.
-						fValue = ((bool)value) ? (ushort)0x0001 : (ushort)0;
+						// Without RetainUnmaskedValues this writes the mask bits or 0 and clears the
+						// other bits.
+						fValue = ((bool)value) ? this.mask : (ushort)0;
 					}
 
 					this.register.Value = fValue;
+					this.OnUserRegisterUpdate(this.register);
 				}
 			}
 		}

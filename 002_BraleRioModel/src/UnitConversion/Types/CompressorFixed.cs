@@ -29,6 +29,7 @@ namespace BraleRio.Model.UnitConversion.Types
 					// Worked example: 12.5 with scale 0.5 writes 25; the result is truncated and
 					// wraps to fit a ushort.
 					this.register.Value = (ushort)(((float)value) / this.Scale);
+					this.OnUserRegisterUpdate(this.register);
 				}
 			}
 		}

@@ -73,6 +73,7 @@ namespace BraleRio.Model.UnitConversion.Types
 					// trip.
 					this.upper.Value = (ushort)((fValue & 0x7FFF0000) >> 16);
 					this.lower.Value = (ushort)(fValue & 0x0000FFFF);
+					this.OnUserRegisterUpdate(this.upper, this.lower);
 				}
 			}
 		}

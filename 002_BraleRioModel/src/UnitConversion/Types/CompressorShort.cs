@@ -44,6 +44,7 @@ namespace BraleRio.Model.UnitConversion.Types
 					{
 						this.register.Value = (ushort)(((uint)value) / this.Scale);
 					}
+					this.OnUserRegisterUpdate(this.register);
 				}
 			}
 		}

@@ -34,6 +34,7 @@ namespace BraleRio.Model.UnitConversion.Types
 					uint fValue = (uint)(((float)value) / this.Scale);
 					this.Upper.Value = (ushort)((fValue & 0xFFFF0000) >> 16);
 					this.Lower.Value = (ushort)(fValue & 0x0000FFFF);
+					this.OnUserRegisterUpdate(this.Upper, this.Lower);
 				}
 			}
 		}

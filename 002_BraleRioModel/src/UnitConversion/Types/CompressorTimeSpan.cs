@@ -152,6 +152,7 @@ namespace BraleRio.Model.UnitConversion.Types
 						this.MinSec.Value = (ushort)(float)value;
 						this.Hours.Value = 0;
 					}
+					this.OnUserRegisterUpdate(this.Hours, this.MinSec);
 				}
 			}
 		}

@@ -74,6 +74,7 @@ namespace BraleRio.Model.UnitConversion.Types
 					// first.
 					this.upper.Value = 0x00;
 					this.lower.Value = (ushort)fValue;
+					this.OnUserRegisterUpdate(this.upper, this.lower);
 				}
 			}
 		}

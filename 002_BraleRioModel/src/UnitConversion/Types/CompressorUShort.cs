@@ -5,7 +5,7 @@ using System.Resources;
 namespace BraleRio.Model.UnitConversion.Types
 {
 	/// <summary>
-	/// A single register masked and divided by Scale.
+	/// A single register masked and multiplied by Scale.
 	/// </summary>
 	public class CompressorUShort : CompressorVariable<ushort>
 	{
@@ -34,7 +34,7 @@ namespace BraleRio.Model.UnitConversion.Types
 				if (this.register.hasValue)
 				{
 					// The mask is applied before scaling, so mask 0 always reads 0.
-					return (ushort)(((register.Value & mask) / this.Scale));
+					return (ushort)(((register.Value & mask) * this.Scale));
 				}
 
 				return 0;
@@ -71,6 +71,7 @@ namespace BraleRio.Model.UnitConversion.Types
 					}
 					else
 						this.register.Value = fValue;
+					this.OnUserRegisterUpdate(this.register);
 				}
 			}
 		}

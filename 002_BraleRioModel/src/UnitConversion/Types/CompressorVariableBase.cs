@@ -196,6 +196,12 @@ namespace BraleRio.Model.UnitConversion.Types
 		/// model's user update.
 		/// </summary>
 		internal Register mainRegister;
+
+		protected ushort MainAddress { get { return null == this.mainRegister ? (ushort)0 : this.mainRegister.Address; } }
+
+		protected RestrictionLevel MainReadRestrictionLevel { get { return null == this.mainRegister ? Register.DEFAULT_READRESTRICTIONLEVEL : this.mainRegister.ReadRestrictionLevel; } }
+
+		protected RestrictionLevel MainWriteRestrictionLevel { get { return null == this.mainRegister ? Register.DEFAULT_WRITERESTRICTIONLEVEL : this.mainRegister.WriteRestrictionLevel; } }
 		internal Action<Register> userRegisterUpdate;
 
 		/// <summary>
@@ -206,8 +212,11 @@ namespace BraleRio.Model.UnitConversion.Types
 		{
 			foreach (Register register in registers)
 			{
-				if (null != register && null != this.userRegisterUpdate)
+				if (null == register)
+					continue;
+				if (null != this.userRegisterUpdate)
 					this.userRegisterUpdate(register);
+				register.Editing = false;
 			}
 			this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(this.Value)));
 		}

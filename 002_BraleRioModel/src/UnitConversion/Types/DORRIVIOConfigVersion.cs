@@ -1,3 +1,5 @@
+using System;
+
 namespace BraleRio.Model.UnitConversion.Types
 {
 	public class DORRIVIOConfigVersion : CompressorVariableBase
@@ -35,28 +37,30 @@ namespace BraleRio.Model.UnitConversion.Types
 
 		public override ushort Address
 		{
-			get;
+			get { return this.MainAddress; }
 		}
 
 		public override string AddressString
 		{
-			get;
+			get { return String.Format(FORMAT_ADDRESS_INFO, this.MajorVersion.Address, this.MinorVersion.Address); }
 		}
 
 		public override RestrictionLevel ReadRestrictionLevel
 		{
-			get;
+			get { return this.MainReadRestrictionLevel; }
 		}
 
 		public override RestrictionLevel WriteRestrictionLevel
 		{
-			get;
+			get { return this.MainWriteRestrictionLevel; }
 		}
 
 		public override object Value
 		{
-			get;
-			set;
+			get { return String.Format(FORMAT_VERSION, this.MajorVersion.Value, this.MinorVersion.Value); }
+			set
+			{
+			}
 		}
 	}
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace BraleRio.Model.UnitConversion.Types
 {
 	public class DORRIVIOVersion : CompressorVariableBase
@@ -10,6 +12,17 @@ namespace BraleRio.Model.UnitConversion.Types
 		/// Three dotted parts, for example 2, 5 and 7 give "2.5.7".
 		/// </summary>
 		protected const string FORMAT_VERSION = "{0}.{1}.{2}";
+
+		/// <summary>
+		/// One word holding the major number in the high byte and the minor number in the low byte,
+		/// used in place of MajorVersion and MinorVersion when it is mapped.
+		/// </summary>
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
+		public Register Version
+		{
+			get;
+			set;
+		}
 
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
 		public Register MajorVersion
@@ -52,28 +65,35 @@ namespace BraleRio.Model.UnitConversion.Types
 
 		public override ushort Address
 		{
-			get;
+			get { return this.MainAddress; }
 		}
 
 		public override string AddressString
 		{
-			get;
+			get { return String.Format(FORMAT_ADDRESS_INFO, this.Address, null == this.Revision ? 0 : this.Revision.Address); }
 		}
 
 		public override RestrictionLevel ReadRestrictionLevel
 		{
-			get;
+			get { return this.MainReadRestrictionLevel; }
 		}
 
 		public override RestrictionLevel WriteRestrictionLevel
 		{
-			get;
+			get { return this.MainWriteRestrictionLevel; }
 		}
 
 		public override object Value
 		{
-			get;
-			set;
+			get
+			{
+				if (null != this.Version)
+					return String.Format(FORMAT_VERSION, this.Version.Value >> 8, this.Version.Value & 0xFF, this.Revision.Value);
+				return String.Format(FORMAT_VERSION, this.MajorVersion.Value, this.MinorVersion.Value, this.Revision.Value);
+			}
+			set
+			{
+			}
 		}
 	}
 }

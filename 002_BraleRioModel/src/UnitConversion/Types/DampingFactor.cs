@@ -27,6 +27,7 @@ namespace BraleRio.Model.UnitConversion.Types {
                 // Inverse of the getter, truncated to a ushort.
                 v = (float)value / 2 * 4096 / _factor;
                 Source.Value = (ushort)v;
+                this.OnUserRegisterUpdate(Source);
             }
         }
 

@@ -33,7 +33,10 @@ namespace BraleRio.Model.UnitConversion.Types
                 // speed itself is stored.
                 if (IGVOpening.Value < 35 &&
                     AccessLevel.Value <= 4)
+                {
                     IGVOpening.Value = 35;
+                    this.OnUserRegisterUpdate(IGVOpening);
+                }
                 base.Value = value;
             }
         }

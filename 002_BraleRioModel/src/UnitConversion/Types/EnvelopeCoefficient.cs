@@ -51,6 +51,7 @@ namespace BraleRio.Model.UnitConversion.Types
 				// The cast truncates toward zero, so a write may not read back exactly.
 				ushort rawValue = (ushort)(engineeringValue / scale);
 				Source.Value = rawValue;
+				this.OnUserRegisterUpdate(Source);
 			}
 		}
 

@@ -34,6 +34,7 @@ namespace BraleRio.Model.UnitConversion.Types
 					Source.WriteValue = newValue;
 				}
 				Source.Value = (ushort)((Source.Value & ~Mask) + newValue);
+				this.OnUserRegisterUpdate(Source);
 			}
 		}
 

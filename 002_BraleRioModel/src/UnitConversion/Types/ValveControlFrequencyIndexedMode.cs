@@ -34,6 +34,7 @@ namespace BraleRio.Model.UnitConversion.Types
 				}
 				Source.Editing = true;
 				Source.Value = num;
+				this.OnUserRegisterUpdate(Source);
 			}
 		}
 
