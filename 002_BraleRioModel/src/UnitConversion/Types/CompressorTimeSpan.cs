@@ -6,8 +6,8 @@ using System.Xml.XPath;
 namespace BraleRio.Model.UnitConversion.Types
 {
 	/// <summary>
-	/// A time split over Hours and MinSec, or held in TotalSeconds alone, shown as a scaled
-	/// percentage of an hour.
+	/// A time split over Hours and MinSec, shown as a scaled percentage of an hour, or held in
+	/// TotalSeconds alone, shown as scaled seconds.
 	/// </summary>
 	public class CompressorTimeSpan : CompressorVariableBase
 	{
@@ -114,7 +114,9 @@ namespace BraleRio.Model.UnitConversion.Types
 					other = this.TotalSeconds.Value;
 					masked_other = other & this.Mask;
 					masked_other = MathB.sumRegisters(masked_other, 0);
-					time = (float)masked_other;
+					// A TotalSeconds register counts seconds, so one count times Scale is the
+					// value.
+					return (float)masked_other * this.Scale;
 				}
 				else
 					return String.Empty;
@@ -147,12 +149,16 @@ namespace BraleRio.Model.UnitConversion.Types
 						this.Register_Value = (ushort)seconds;
 						this.Hours.Value = (ushort)(total - seconds);
 					}
+					else if (null == this.MinSec)
+					{
+						this.TotalSeconds.Value = (ushort)((float)value / this.Scale);
+					}
 					else
 					{
 						this.MinSec.Value = (ushort)(float)value;
 						this.Hours.Value = 0;
 					}
-					this.OnUserRegisterUpdate(this.Hours, this.MinSec);
+					this.OnUserRegisterUpdate(this.Hours, this.MinSec, this.TotalSeconds);
 				}
 			}
 		}

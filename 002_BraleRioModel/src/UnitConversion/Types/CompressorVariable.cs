@@ -75,7 +75,7 @@ namespace BraleRio.Model.UnitConversion.Types
 		/// </summary>
 		protected Register register { get { return this.sourceRegister; } }
 
-		protected override Register ValueRegister { get { return this.sourceRegister ?? base.ValueRegister; } }
+		protected override Register ValueRegister { get { return this.sourceRegister ?? this.mainRegister ?? base.ValueRegister; } }
 
 		protected float rawValue;
 
@@ -109,20 +109,21 @@ namespace BraleRio.Model.UnitConversion.Types
 		}
 
 		/// <summary>
-		/// The Source word times Scale, in DestinationType; before the first read it is the type's
-		/// default.
+		/// The value word (Source, or else the main register) times Scale, in DestinationType;
+		/// before the first read it is the type's default.
 		/// </summary>
 		public override object Value
 		{
 			get
 			{
-				if (null == this.Source || !this.Source.hasValue)
+				Register register = this.ValueRegister;
+				if (null == register || !register.hasValue)
 					return default(DestinationType);
-				return this.GetValue(new ushort[] { this.Source.Value });
+				return this.GetValue(new ushort[] { register.Value });
 			}
 			set
 			{
-				this.SetValue(this.Source.Value, value, new ushort[] { this.Source.Value });
+				this.SetValue(this.ValueRegister.Value, value, new ushort[] { this.ValueRegister.Value });
 			}
 		}
 
@@ -136,13 +137,13 @@ namespace BraleRio.Model.UnitConversion.Types
 		}
 
 		/// <summary>
-		/// Divides externalData by Scale and writes it to Source; internalData is the word held now.
+		/// Divides externalData by Scale and writes it to the value word; internalData is the word held now.
 		/// </summary>
 		protected virtual void SetValue(ushort internalData, object externalData, ushort[] content)
 		{
 			double scaled = Convert.ToDouble(externalData) / (0f == this.Scale ? 1f : this.Scale);
-			this.Source.Value = unchecked((ushort)(int)Math.Round(scaled));
-			this.OnUserRegisterUpdate(this.Source);
+			this.ValueRegister.Value = unchecked((ushort)(int)Math.Round(scaled));
+			this.OnUserRegisterUpdate(this.ValueRegister);
 		}
 
 		/// <summary>

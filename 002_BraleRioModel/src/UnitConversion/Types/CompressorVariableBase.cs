@@ -43,7 +43,19 @@ namespace BraleRio.Model.UnitConversion.Types
 
 		public virtual string Description { get; set; }
 		public virtual string Formula { get; set; }
-		public virtual bool Editing { get; set; }
+		/// <summary>
+		/// True while any of the variable's registers is being edited; setting it marks all of them,
+		/// so a link does not overwrite them meanwhile.
+		/// </summary>
+		public virtual bool Editing
+		{
+			get { return this.MappedRegisters.Any(r => r.Editing); }
+			set
+			{
+				foreach (Register register in this.MappedRegisters)
+					register.Editing = value;
+			}
+		}
 
 		/// <summary>
 		/// Returns whether this variable requires a numeric control for editing and display.

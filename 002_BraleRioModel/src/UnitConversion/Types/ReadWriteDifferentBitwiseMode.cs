@@ -41,7 +41,7 @@ namespace BraleRio.Model.UnitConversion.Types
 		public override string ToString()
 		{
 			// ushort.MaxValue shows as 0; any other value shows as Value + 1.
-			object obj = (ushort)(((!ushort.MaxValue.Equals(Value)) ? 0 : 1) != 0 ? 0 : ((int)Value + 1));
+			object obj = (ushort)(((!ushort.MaxValue.Equals(Value)) ? 0 : 1) != 0 ? 0 : (Convert.ToInt32(Value) + 1));
 			ushort[] array = new ushort[1]
 			{
 				Source.Value
