@@ -202,7 +202,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void SignedWordsUnreadRegistersAndBadText()
+		public void SignedWordsSecondsUnreadRegistersAndBadText()
 		{
 			var block = new ModelTestBlock(null);
 			Reg(block, 40100).Value = 0xFF9C;
@@ -217,6 +217,10 @@ namespace Tests
 
 			Assert.Equal(DateTime.MinValue, new ModelTestBlock(null).Clock.Value);
 			Assert.Equal((ushort)40108, block.Delay.Address);
+			Reg(block, 40108).Value = 90;
+			Assert.Equal(90f, (float)block.Delay.Value);
+			block.Delay.Value = 30f;
+			Assert.Equal((ushort)30, Reg(block, 40108).Value);
 
 			Assert.Throws<FormatException>(() => block.Discharge.Parse("warm"));
 			Assert.Throws<FormatException>(() => block.Mode.Parse("Sideways"));
