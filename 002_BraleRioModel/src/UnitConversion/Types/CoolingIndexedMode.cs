@@ -51,7 +51,7 @@ namespace BraleRio.Model.UnitConversion.Types
 		{
 			Mask = 0x00F0;
 			IndexOffset = 0x0;
-			Scale = 2;
+			Scale = 4;
 			RetainUnmaskedValues = true;
 		}
 
