@@ -43,7 +43,19 @@ namespace BraleRio.Model.UnitConversion.Types
 
 		public virtual string Description { get; set; }
 		public virtual string Formula { get; set; }
-		public virtual bool Editing { get; set; }
+		/// <summary>
+		/// True while any of the variable's registers is being edited; setting it marks all of them,
+		/// so a link does not overwrite them meanwhile.
+		/// </summary>
+		public virtual bool Editing
+		{
+			get { return this.MappedRegisters.Any(r => r.Editing); }
+			set
+			{
+				foreach (Register register in this.MappedRegisters)
+					register.Editing = value;
+			}
+		}
 
 		/// <summary>
 		/// Returns whether this variable requires a numeric control for editing and display.
@@ -196,6 +208,12 @@ namespace BraleRio.Model.UnitConversion.Types
 		/// model's user update.
 		/// </summary>
 		internal Register mainRegister;
+
+		protected ushort MainAddress { get { return null == this.mainRegister ? (ushort)0 : this.mainRegister.Address; } }
+
+		protected RestrictionLevel MainReadRestrictionLevel { get { return null == this.mainRegister ? Register.DEFAULT_READRESTRICTIONLEVEL : this.mainRegister.ReadRestrictionLevel; } }
+
+		protected RestrictionLevel MainWriteRestrictionLevel { get { return null == this.mainRegister ? Register.DEFAULT_WRITERESTRICTIONLEVEL : this.mainRegister.WriteRestrictionLevel; } }
 		internal Action<Register> userRegisterUpdate;
 
 		/// <summary>
@@ -206,8 +224,11 @@ namespace BraleRio.Model.UnitConversion.Types
 		{
 			foreach (Register register in registers)
 			{
-				if (null != register && null != this.userRegisterUpdate)
+				if (null == register)
+					continue;
+				if (null != this.userRegisterUpdate)
 					this.userRegisterUpdate(register);
+				register.Editing = false;
 			}
 			this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(this.Value)));
 		}
