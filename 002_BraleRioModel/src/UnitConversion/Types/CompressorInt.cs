@@ -11,6 +11,9 @@ namespace BraleRio.Model.UnitConversion.Types
 	{
 		#region Declare
 
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Scale)]
+		public float Scale { get; set; } = 1f;
+
 		private Register upper;
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
 		public Register Upper { get { return this.upper; } set { this.upper = value; } }
@@ -70,6 +73,7 @@ namespace BraleRio.Model.UnitConversion.Types
 					// trip.
 					this.upper.Value = (ushort)((fValue & 0x7FFF0000) >> 16);
 					this.lower.Value = (ushort)(fValue & 0x0000FFFF);
+					this.OnUserRegisterUpdate(this.upper, this.lower);
 				}
 			}
 		}

@@ -6,18 +6,18 @@ using System.Xml.XPath;
 namespace BraleRio.Model.UnitConversion.Types
 {
 	/// <summary>
-	/// A time split over Hours and MinSec, or held in TotalSeconds alone, shown as a scaled
-	/// percentage of an hour.
+	/// A time split over Hours and MinSec, shown as a scaled percentage of an hour, or held in
+	/// TotalSeconds alone, shown as scaled seconds.
 	/// </summary>
 	public class CompressorTimeSpan : CompressorVariableBase
 	{
 		#region Declare
 
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Mask)]
-		public ushort Mask { get; set; }
+		public ushort Mask { get; set; } = 0xFFFF;
 
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Scale)]
-		public float Scale { get; set; }
+		public float Scale { get; set; } = 1f;
 
 		/// <summary>
 		/// The <see cref="Mask"/> is applied to this memory address.  Both registers are combined into an unmasked integer.
@@ -37,11 +37,9 @@ namespace BraleRio.Model.UnitConversion.Types
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
 		public Register TotalSeconds { get; set; }
 
-		/// <summary>
-		/// When both Hours and MinSec are null this reads MinSec.Address and throws; at least one
-		/// of the two must be mapped.
-		/// </summary>
-		public override ushort Address { get { return (ushort)(this.AnyRegister == this.Hours ? this.Hours.Address : this.MinSec.Address); } }
+		public override ushort Address { get { return this.AnyRegister.Address; } }
+
+		protected override Register ValueRegister { get { return this.MinSec ?? this.TotalSeconds; } }
 
 		public override string AddressString
 		{
@@ -116,7 +114,9 @@ namespace BraleRio.Model.UnitConversion.Types
 					other = this.TotalSeconds.Value;
 					masked_other = other & this.Mask;
 					masked_other = MathB.sumRegisters(masked_other, 0);
-					time = (float)masked_other;
+					// A TotalSeconds register counts seconds, so one count times Scale is the
+					// value.
+					return (float)masked_other * this.Scale;
 				}
 				else
 					return String.Empty;
@@ -149,11 +149,16 @@ namespace BraleRio.Model.UnitConversion.Types
 						this.Register_Value = (ushort)seconds;
 						this.Hours.Value = (ushort)(total - seconds);
 					}
+					else if (null == this.MinSec)
+					{
+						this.TotalSeconds.Value = (ushort)((float)value / this.Scale);
+					}
 					else
 					{
 						this.MinSec.Value = (ushort)(float)value;
 						this.Hours.Value = 0;
 					}
+					this.OnUserRegisterUpdate(this.Hours, this.MinSec, this.TotalSeconds);
 				}
 			}
 		}

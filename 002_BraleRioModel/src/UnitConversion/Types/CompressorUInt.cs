@@ -11,6 +11,9 @@ namespace BraleRio.Model.UnitConversion.Types
 	{
 		#region Declare
 
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Scale)]
+		public float Scale { get; set; } = 1f;
+
 		private Register upper;
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
 		public Register Upper { get { return this.upper; } set { this.upper = value; } }
@@ -71,6 +74,7 @@ namespace BraleRio.Model.UnitConversion.Types
 					// first.
 					this.upper.Value = 0x00;
 					this.lower.Value = (ushort)fValue;
+					this.OnUserRegisterUpdate(this.upper, this.lower);
 				}
 			}
 		}

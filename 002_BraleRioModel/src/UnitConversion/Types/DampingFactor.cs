@@ -1,5 +1,3 @@
-using BraleRio.Model.Variables;
-using BraleRio.Model.Exceptions;
 
 namespace BraleRio.Model.UnitConversion.Types {
     public class DampingFactor : CompressorVariable<float> {
@@ -29,6 +27,7 @@ namespace BraleRio.Model.UnitConversion.Types {
                 // Inverse of the getter, truncated to a ushort.
                 v = (float)value / 2 * 4096 / _factor;
                 Source.Value = (ushort)v;
+                this.OnUserRegisterUpdate(Source);
             }
         }
 

@@ -1,7 +1,4 @@
-using System.Windows.Forms;
-using BraleRio.Model.UnitConversion.Attributes;
 using BraleRio.Model.Xml;
-using BraleRio.Model.UnitConversionAttributes;
 namespace BraleRio.Model.UnitConversion.Types
 {
 	/// <summary>
@@ -54,6 +51,7 @@ namespace BraleRio.Model.UnitConversion.Types
 				// The cast truncates toward zero, so a write may not read back exactly.
 				ushort rawValue = (ushort)(engineeringValue / scale);
 				Source.Value = rawValue;
+				this.OnUserRegisterUpdate(Source);
 			}
 		}
 

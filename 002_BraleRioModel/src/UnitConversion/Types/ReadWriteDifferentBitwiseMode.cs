@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BraleRio.Model.UnitConversion.Attributes;
-using BraleRio.Model.UnitConversionAttributes;
 namespace BraleRio.Model.UnitConversion.Types
 {
 	public class ReadWriteDifferentBitwiseMode : BitwiseMode
@@ -36,13 +34,14 @@ namespace BraleRio.Model.UnitConversion.Types
 					Source.WriteValue = newValue;
 				}
 				Source.Value = (ushort)((Source.Value & ~Mask) + newValue);
+				this.OnUserRegisterUpdate(Source);
 			}
 		}
 
 		public override string ToString()
 		{
 			// ushort.MaxValue shows as 0; any other value shows as Value + 1.
-			object obj = (ushort)(((!ushort.MaxValue.Equals(Value)) ? 0 : 1) != 0 ? 0 : ((int)Value + 1));
+			object obj = (ushort)(((!ushort.MaxValue.Equals(Value)) ? 0 : 1) != 0 ? 0 : (Convert.ToInt32(Value) + 1));
 			ushort[] array = new ushort[1]
 			{
 				Source.Value

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
-using BraleRio.Model.UnitConversion.Attributes;
-using BraleRio.Model.UnitConversionAttributes;
 namespace BraleRio.Model.UnitConversion.Types
 {
 	public class ValveControlFrequencyIndexedMode : IndexedMode
@@ -37,6 +34,7 @@ namespace BraleRio.Model.UnitConversion.Types
 				}
 				Source.Editing = true;
 				Source.Value = num;
+				this.OnUserRegisterUpdate(Source);
 			}
 		}
 
