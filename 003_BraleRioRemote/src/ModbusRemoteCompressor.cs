@@ -13,10 +13,6 @@ namespace BraleRio.Remote
     {
         #region Constants
         /// <summary>
-        /// Most registers one read request (function 3) may ask for.
-        /// </summary>
-        public const ushort MAX_READ_COUNT = 125;
-        /// <summary>
         /// Milliseconds between two polls of the model's registers.
         /// </summary>
         public const int POLLING_INTERVAL = 250;
@@ -24,7 +20,6 @@ namespace BraleRio.Remote
 
         #region Members
         private readonly ModbusConnectionBase _connection;
-        private readonly object _linkLock = new object();
         private readonly ManualResetEvent _stopPolling = new ManualResetEvent(false);
         private Thread _pollingThread;
         #endregion
@@ -45,8 +40,7 @@ namespace BraleRio.Remote
             State = RemoteConnectionState.Connecting;
             try
             {
-                lock (_linkLock)
-                    _connection.Open();
+                _connection.Open();
             }
             catch (global::Communication.Modbus.ModbusException.ModbusException e)
             {
@@ -85,8 +79,7 @@ namespace BraleRio.Remote
             if (_pollingThread != null)
                 _pollingThread.Join();
             _pollingThread = null;
-            lock (_linkLock)
-                _connection.Close();
+            _connection.Close();
             State = RemoteConnectionState.Disconnected;
         }
 
@@ -112,9 +105,9 @@ namespace BraleRio.Remote
         public override ushort[] ReadHoldingRegisters(ushort address, ushort count)
         {
             ushort[] result = new ushort[count];
-            for (int done = 0; done < count; done += MAX_READ_COUNT)
+            for (int done = 0; done < count; done += ModbusConnectionBase.MAX_READ_QUANTITY)
             {
-                ushort part = (ushort)Math.Min(MAX_READ_COUNT, count - done);
+                ushort part = (ushort)Math.Min(ModbusConnectionBase.MAX_READ_QUANTITY, count - done);
                 ushort[] words = Transfer(() => _connection.ReadHoldingRegisters((ushort)(address + done), part));
                 Array.Copy(words, 0, result, done, part);
             }
@@ -132,7 +125,7 @@ namespace BraleRio.Remote
         }
 
         /// <summary>
-        /// Runs one request on the link at a time. A Modbus failure sets the matching error state;
+        /// Runs one request on the link. A Modbus failure sets the matching error state;
         /// the next request that succeeds sets <see cref="RemoteConnectionState.Connected"/> again.
         /// </summary>
         private T Transfer<T>(Func<T> request)
@@ -140,8 +133,7 @@ namespace BraleRio.Remote
             T result;
             try
             {
-                lock (_linkLock)
-                    result = request();
+                result = request();
             }
             catch (global::Communication.Modbus.ModbusException.ModbusException e)
             {

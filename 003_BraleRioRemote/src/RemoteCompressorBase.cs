@@ -125,7 +125,7 @@ namespace BraleRio.Remote
                     return;
                 Thread.Sleep(interval);
             }
-            throw new ModbusTimeoutException();
+            throw new ModbusTimeoutException(new TimeoutException(string.Format("Register {0} did not reach {1}.", address, value)));
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace BraleRio.Remote
                 if (test(variable.Value))
                     return;
                 if (watch.ElapsedMilliseconds >= timeout)
-                    throw new ModbusTimeoutException();
+                    throw new ModbusTimeoutException(new TimeoutException(string.Format("{0} did not reach the value waited for.", variable.Name)));
                 Thread.Sleep(WAIT_INTERVAL);
             }
         }
