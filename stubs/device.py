@@ -7,10 +7,12 @@ Modbus TCP on 127.0.0.1:PORT and Modbus RTU on a pseudo-terminal, for functions 
 registers), 6 (write single register) and 16 (write multiple registers). Addresses are used as
 sent on the wire (no 40001 offset). An address the table does not hold gets exception code 2,
 an unknown function code 1, a bad quantity 3. Written registers are stored; nothing else is
-simulated. On RTU only frames for its slave address (and broadcast 0, not answered) with a good
+simulated, except a paged log: with --log-index ADDRESS, a line "address@index=value" gives the
+value that register reads while the register at ADDRESS holds index (the controller shows the log
+entry whose slot number was written there). On RTU only frames for its slave address (and broadcast 0, not answered) with a good
 CRC are handled; a frame ends after 10 ms of silence.
 
-Usage: python3 stubs/device.py REGISTER_FILE [--port N] [--slave N] [--bad-crc ADDRESS]
+Usage: python3 stubs/device.py REGISTER_FILE [--port N] [--slave N] [--bad-crc ADDRESS] [--log-index ADDRESS]
   --port 0 (default) picks a free port. Prints, then serves until killed:
     TCP 127.0.0.1 <port>
     PTY <path of the pseudo-terminal>
@@ -39,15 +41,25 @@ def crc16(data):
 
 
 class Device:
-    def __init__(self, path):
+    def __init__(self, path, log_index=None):
         self.registers = {}
+        self.pages = {}
+        self.log_index = log_index
         self.lock = threading.Lock()
         with open(path) as f:
             for line in f:
                 line = line.split('#', 1)[0].strip()
                 if line:
                     address, value = line.split('=', 1)
-                    self.registers[int(address.strip(), 0)] = int(value.strip(), 0) & 0xFFFF
+                    if '@' in address:
+                        address, index = address.split('@', 1)
+                        self.pages[(int(address.strip(), 0), int(index.strip(), 0))] = int(value.strip(), 0) & 0xFFFF
+                        self.registers.setdefault(int(address.strip(), 0), 0)
+                    else:
+                        self.registers[int(address.strip(), 0)] = int(value.strip(), 0) & 0xFFFF
+
+    def read(self, address):
+        return self.pages.get((address, self.registers.get(self.log_index)), self.registers[address])
 
     def holds(self, address, count):
         return all(a in self.registers for a in range(address, address + count))
@@ -66,7 +78,7 @@ class Device:
                     return error(3)
                 if not self.holds(address, count):
                     return error(2)
-                words = [self.registers[a] for a in range(address, address + count)]
+                words = [self.read(a) for a in range(address, address + count)]
                 return bytes([3, 2 * count]) + struct.pack('>%dH' % count, *words)
             if function == 6 and len(pdu) == 5:
                 address, value = struct.unpack('>HH', pdu[1:5])
@@ -149,9 +161,11 @@ def main():
     parser.add_argument('--slave', type=int, default=1, help='RTU slave address (default 1)')
     parser.add_argument('--bad-crc', type=int, default=None, metavar='ADDRESS',
                         help='send a wrong CRC in RTU replies to requests starting at ADDRESS')
+    parser.add_argument('--log-index', type=int, default=None, metavar='ADDRESS',
+                        help='register that selects the page of the "address@index=value" lines')
     args = parser.parse_args()
 
-    device = Device(args.registers)
+    device = Device(args.registers, args.log_index)
 
     server = socket.socket(socket.AF_INET, socket.SOCK_STREAM)
     server.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)

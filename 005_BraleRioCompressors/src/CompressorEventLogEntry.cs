@@ -131,9 +131,10 @@ namespace BraleRio.Compressors
         /// </summary>
         public override Boolean HasRolledOver
         {
-            // The cast assumes the flag's Value holds a Boolean; the mask of UInt16.MaxValue on
-            // the flag's register attribute covers the whole 16 bit word.
-            get { return (Boolean)EventLog_HasRolledOver.Value; }
+            // The flag shares register 40221 with the roll over count, and its mask of
+            // UInt16.MaxValue is true only when every bit is set, so any count above zero is read
+            // from the register itself.
+            get { return GetRegisterByAddress(RolledOverCountAddress).Value != 0; }
         }
 
         /// <summary>

@@ -415,7 +415,6 @@ namespace BraleRio.Compressors
 		public CompressorHistory(List<Register> registers)
 			: base(registers)
 		{
-			EventLog = new CompressorEventLogEntry(registers);
 		}
 	}
 }

@@ -11,8 +11,8 @@ namespace BraleRio.Compressors
     {
         #region Private fields
         /// <summary>
-        /// The constructor that takes a register list creates these blocks over it; the parameterless
-        /// one leaves them unset for a derived class to assign.
+        /// The base class creates these blocks over the model's register list; a derived class may
+        /// assign others.
         /// </summary>
         CompressorBearingInfo bearingInfo;
         CompressorControl control;
@@ -82,35 +82,12 @@ namespace BraleRio.Compressors
         }
 
         /// <summary>
-        /// Creates every block over the one shared register list, which is also this model's Registers.
+        /// The base class creates every block over the one shared register list, which is also this
+        /// model's Registers.
         /// </summary>
         public Compressor_Full(List<Register> registers)
             : base(registers)
         {
-            BearingInfo = new CompressorBearingInfo(Registers);
-            Control = new CompressorControl(Registers);
-            History = new CompressorHistory(Registers);
-            Identification = new CompressorIdentificationInfo(Registers);
-            EXV1 = new CompressorEXV1(Registers);
-            EXV2 = new CompressorEXV2(Registers);
-        }
-
-        /// <summary>
-        /// The blocks raise the user's edits themselves, so a handler is attached to each of them.
-        /// </summary>
-        public override event UpdateRegisterDelegate UserRegisterUpdate
-        {
-            add { foreach (CompressorModelBase block in Blocks) block.UserRegisterUpdate += value; }
-            remove { foreach (CompressorModelBase block in Blocks) block.UserRegisterUpdate -= value; }
-        }
-
-        private IEnumerable<CompressorModelBase> Blocks
-        {
-            get
-            {
-                foreach (CompressorModelBase block in new CompressorModelBase[] { bearingInfo, control, history, identification, exv1, exv2, tf_info, engConfigInfo })
-                    if (block != null) yield return block;
-            }
         }
     }
 }
