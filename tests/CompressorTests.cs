@@ -157,6 +157,42 @@ namespace Tests
         }
 
         [Fact]
+        public void EventLog_WatchStartsBeforeTheWrapAndStops()
+        {
+            WithLink((model, link) =>
+            {
+                CompressorEventLogEntry log = model.History.EventLog;
+                SetRing(log, link, true, 1);
+                List<int> entries = new List<int>();
+                log.LogEntryReady += sender => { lock (entries) entries.Add(log.EventLog_Description.Word2.Value - 100); };
+                log.LogEntryInvalid += sender => { lock (entries) entries.Add(-1); };
+                // Three back from slot 1 is 3999: 3999, 4000, 0; then the controller adds slot 1.
+                log.StartWatching(link, 3);
+                Assert.True(SpinWait.SpinUntil(() => { lock (entries) return entries.Count == 3; }, 20000));
+                link.WriteSingleRegisterAutoEnableEEPROM(40169, 2);
+                Assert.True(SpinWait.SpinUntil(() => { lock (entries) return entries.Count == 4; }, 20000));
+                log.Stop();
+                Assert.Equal(CompressorLog.LogRetrievalState.Idle, log.OperationStatus);
+                Assert.Equal(new[] { 0, 1, 2, 3 }, entries);
+            });
+        }
+
+        [Fact]
+        public void EventLog_WorkerErrorAbortsAndStopReturns()
+        {
+            WithLink((model, link) =>
+            {
+                CompressorEventLogEntry log = model.History.EventLog;
+                SetRing(log, link, false, 3);
+                log.LogEntryReady += sender => { throw new InvalidOperationException("handler fault"); };
+                log.StartRetrievingAll(link, false, null, 1);
+                Assert.True(SpinWait.SpinUntil(() => log.OperationStatus == CompressorLog.LogRetrievalState.Aborted, 20000));
+                log.Stop();
+                Assert.Equal(CompressorLog.LogRetrievalState.Idle, log.OperationStatus);
+            });
+        }
+
+        [Fact]
         public void EventLog_ImportXmlFillsAnEntryFromAnExportedNode()
         {
             CompressorEventLogEntry source = new CompressorEventLogEntry(new List<Register>());
