@@ -79,6 +79,9 @@ namespace Tests
                 Assert.Equal(true, model.Control.Fault_DischargeTemperature.Value);
                 Assert.Equal(false, model.Control.Fault_InverterTemperature.Value);
                 Assert.Equal(5000 * model.EXV1.CurrentPosition.Scale, model.EXV1.CurrentPosition.Value);
+                // A user's edit on a block reaches the device through the link's one subscription.
+                model.EXV1.StartPosition.Value = 1234 * model.EXV1.StartPosition.Scale;
+                Assert.Equal(new ushort[] { 1234 }, link.ReadHoldingRegisters(40064, 1));
             });
         }
 
