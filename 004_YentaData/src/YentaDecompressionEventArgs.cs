@@ -5,6 +5,12 @@ namespace YentaData
   public class YentaDecompressionEventArgs : YentaDataStreamEventArgs
   {
     /// <summary>
+    /// The quote that opens each cell of extracted frame data; the first cell that holds a time
+    /// stamp gives the time reached.
+    /// </summary>
+    public const byte COMMENT = (byte) '"';
+
+    /// <summary>
     /// Starts at 2 rather than 0 so Progress never divides by zero before BytesTotal is set.
     /// </summary>
     private long bytesTotal = 2L;
