@@ -134,10 +134,11 @@ namespace BraleRio.Remote
         /// </summary>
         public void WaitForParameter(CompressorVariableBase variable, int timeout, Predicate<object> test)
         {
+            List<ushort> addresses = CompressorModel.Registers.Where(r => r.Targets.Contains(variable)).Select(r => r.Address).ToList();
             Stopwatch watch = Stopwatch.StartNew();
             while (true)
             {
-                UpdateRegisters(variable.Address, (ushort)(variable.Address + variable.GetRawValue().Length - 1));
+                UpdateRegisters(addresses.Min(), addresses.Max());
                 if (test(variable.Value))
                     return;
                 if (watch.ElapsedMilliseconds >= timeout)
@@ -164,18 +165,11 @@ namespace BraleRio.Remote
         }
 
         /// <summary>
-        /// Writes a register the user changed in the model, then frees it for updates again.
+        /// Writes a register the user changed in the model (the model frees it for updates afterwards).
         /// </summary>
         private void OnUserRegisterUpdate(Register register)
         {
-            try
-            {
-                WriteSingleRegister(register.Address, register.ReadWriteDifferent ? register.WriteValue : register.Value);
-            }
-            finally
-            {
-                register.Editing = false;
-            }
+            WriteSingleRegister(register.Address, register.ReadWriteDifferent ? register.WriteValue : register.Value);
         }
         #endregion
     }
