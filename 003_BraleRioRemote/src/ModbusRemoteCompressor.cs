@@ -42,11 +42,6 @@ namespace BraleRio.Remote
             {
                 _connection.Open();
             }
-            catch (global::Communication.Modbus.ModbusException.ModbusException e)
-            {
-                State = StateOf(e);
-                throw;
-            }
             catch (Exception)
             {
                 State = RemoteConnectionState.ErrorOpenPort;
