@@ -72,8 +72,10 @@ namespace Tests
             {
                 remote.PollingEnabled = false;
                 DeviceRegister(40021, 853);
+                DeviceRegister(40029, 5);
                 remote.UpdateRegisters(40021, 40029);
                 Assert.Equal(85.3f, (float)block.Reading.Value, 3);
+                Assert.Equal(5, (ushort)block.Mode.Value);
 
                 remote.WaitForParameter(block.Reading, 500, v => (float)v > 85f);
                 DeviceRegister(40021, 12);
