@@ -66,7 +66,7 @@ namespace Tests
                 Assert.Equal(ModbusExceptionCode.IllegalDataAddress, e.ExceptionCode);
                 Assert.Equal(0x83, (byte)e.ResponseCode);
 
-                e = Assert.Throws<ErrorResponseException>(() => connection.PresetMultipleRegisters(40024, new ushort[] { 1, 2, 3 }));
+                e = Assert.Throws<ErrorResponseException>(() => connection.PresetMultipleRegisters(40002, new ushort[] { 1, 2, 3 }));
                 Assert.Equal(ModbusExceptionCode.IllegalDataAddress, e.ExceptionCode);
             }
             finally

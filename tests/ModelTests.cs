@@ -57,6 +57,11 @@ namespace Tests
 
 		[UseRegister(40109, MainRegister = true, RegisterType = SpecialRegisterType.AccessCode)]
 		public CompressorUShort AccessCode { get; set; }
+
+		[UseRegister(40110, MainRegister = true, ReadWriteDifferent = true)]
+		[SetProperty("Mask", (ushort)0x1F)]
+		[SetProperty("Modes", @"\CtrlMode_Calibration/|\CtrlMode_LevitateOnly/|\CtrlMode_ManualControl/|\CtrlMode_AnalogInput/")]
+		public ReadWriteDifferentBitwiseMode Control { get; set; }
 	}
 
 	public class ModelTestParent : CompressorModelBase
@@ -78,7 +83,7 @@ namespace Tests
 			var other = new ModelTestBlock(registers);
 
 			// One shared register per address, whatever the number of variables or blocks using it.
-			Assert.Equal(10, registers.Count);
+			Assert.Equal(11, registers.Count);
 			Assert.Same(block.Flag.Source, other.Mode.Source);
 			Assert.Equal(4, Reg(block, 40102).Targets.Count);
 			Assert.Equal((ushort)40105, block.Clock.Address);
@@ -199,6 +204,10 @@ namespace Tests
 			block.Mode.IndexOffset = 4;
 			Assert.Equal("Levitate", block.Mode.ToString());
 			Assert.Equal("Unlisted_Key", BraleRioFormatting.GetString("Unlisted_Key"));
+
+			// A control mode word counts from the second mode: the first stands for 0xFFFF.
+			Reg(block, 40110).Value = 2;
+			Assert.Equal("Analog Input", block.Control.ValueText);
 		}
 
 		[Fact]

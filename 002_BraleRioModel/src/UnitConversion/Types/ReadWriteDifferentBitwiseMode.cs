@@ -48,5 +48,14 @@ namespace BraleRio.Model.UnitConversion.Types
 			};
 			return ValueToString(obj, array);
 		}
+
+		/// <summary>
+		/// ToString passes the position of the mode in Modes, not a set of bits.
+		/// </summary>
+		protected override string ValueToString(object value, ushort[] content)
+		{
+			List<ModeStringValue> mode = GetModeStringValues(Convert.ToInt32(value));
+			return mode.Count > 0 ? mode[0].Text : Convert.ToString(value);
+		}
 	}
 }
