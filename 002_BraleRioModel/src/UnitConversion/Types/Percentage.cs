@@ -5,8 +5,8 @@ namespace BraleRio.Model.UnitConversion.Types
         public Percentage()
             : base()
         {
-            // Scale is set to 100 for this percentage.
-            Scale = 100;
+            // The register holds hundredths of a percent, so Scale is set to 0.01.
+            Scale = 0.01f;
         }
     }
 }
