@@ -62,6 +62,12 @@ namespace Tests
 		[SetProperty("Mask", (ushort)0x1F)]
 		[SetProperty("Modes", @"\CtrlMode_Calibration/|\CtrlMode_LevitateOnly/|\CtrlMode_ManualControl/|\CtrlMode_AnalogInput/")]
 		public ReadWriteDifferentBitwiseMode Control { get; set; }
+
+		[UseRegister(40111, MainRegister = true)]
+		public Percentage Level { get; set; }
+
+		[UseRegister(40112, MainRegister = true)]
+		public SpeedStepFrequency Step { get; set; }
 	}
 
 	public class ModelTestParent : CompressorModelBase
@@ -83,7 +89,7 @@ namespace Tests
 			var other = new ModelTestBlock(registers);
 
 			// One shared register per address, whatever the number of variables or blocks using it.
-			Assert.Equal(11, registers.Count);
+			Assert.Equal(13, registers.Count);
 			Assert.Same(block.Flag.Source, other.Mode.Source);
 			Assert.Equal(4, Reg(block, 40102).Targets.Count);
 			Assert.Equal((ushort)40105, block.Clock.Address);
@@ -96,6 +102,7 @@ namespace Tests
 			Reg(block, 40102).Value = 0x0024;
 			Reg(block, 40103).Value = 0x0003;
 			Reg(block, 40104).Value = 0x0053;
+			Reg(block, 40111).Value = 5000;
 			foreach (var (address, word) in new[] { (40105, (17 << 8) | 9), (40106, (21 << 8) | 13), (40107, 23 | (3 << 8)) })
 				Reg(block, (ushort)address).Value = (ushort)word;
 
@@ -105,6 +112,7 @@ namespace Tests
 			Assert.Equal("Drive", other.Mode.ToString());
 			Assert.Equal("Generic, Lockout", other.Faults.ValueText);
 			Assert.Equal((ushort)5, other.Count.Value);
+			Assert.Equal(50f, (float)other.Level.Value, 3);
 			Assert.Equal(new DateTime(2023, 3, 21, 13, 17, 9), other.Clock.Value);
 		}
 
@@ -119,6 +127,9 @@ namespace Tests
 			block.Discharge.Value = 42.5f;
 			Assert.Equal((ushort)425, Reg(parent, 40100).Value);
 			Assert.Equal(new[] { Reg(parent, 40100) }, updated);
+			block.Step.Value = 10f;
+			Assert.Equal((ushort)3, Reg(parent, 40112).Value);
+			Assert.Equal(Reg(parent, 40112), updated.Last());
 
 			// A word read from the device, or restored raw, is not a user change.
 			updated.Clear();

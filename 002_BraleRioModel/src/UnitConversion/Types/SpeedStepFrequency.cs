@@ -29,6 +29,7 @@ namespace BraleRio.Model.UnitConversion.Types
                 // 9.156 Hz.
                 num = (Int16)(v / 3.052f);
                 Source.Value = (UInt16)num;
+                this.OnUserRegisterUpdate(Source);
             }
         }
     }
