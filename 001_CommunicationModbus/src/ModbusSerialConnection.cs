@@ -175,7 +175,6 @@ namespace Communication.Modbus
             {
                 try
                 {
-                    serialPort.DiscardInBuffer();
                     serialPort.Write(request, 0, request.Length);
                     // Slave address, function code and the first data byte.
                     ReadFully(reply, 0, 3);
