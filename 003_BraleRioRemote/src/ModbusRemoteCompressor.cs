@@ -44,7 +44,8 @@ namespace BraleRio.Remote
             }
             catch (Exception)
             {
-                State = RemoteConnectionState.ErrorOpenPort;
+                // ErrorOpenPort is the serial port's open error; a TCP link that cannot connect is not connected.
+                State = _connection is ModbusSerialConnection ? RemoteConnectionState.ErrorOpenPort : RemoteConnectionState.ErrorNoConnection;
                 throw;
             }
             try
@@ -99,14 +100,7 @@ namespace BraleRio.Remote
         #region Transport
         public override ushort[] ReadHoldingRegisters(ushort address, ushort count)
         {
-            ushort[] result = new ushort[count];
-            for (int done = 0; done < count; done += ModbusConnectionBase.MAX_READ_QUANTITY)
-            {
-                ushort part = (ushort)Math.Min(ModbusConnectionBase.MAX_READ_QUANTITY, count - done);
-                ushort[] words = Transfer(() => _connection.ReadHoldingRegisters((ushort)(address + done), part));
-                Array.Copy(words, 0, result, done, part);
-            }
-            return result;
+            return Transfer(() => _connection.ReadHoldingRegisters(address, count));
         }
 
         protected override void WriteSingleRegister(ushort address, ushort value)
