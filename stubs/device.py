@@ -6,13 +6,12 @@ Holds a table of 16-bit holding registers seeded from a text file of "address=va
 Modbus TCP on 127.0.0.1:PORT and Modbus RTU on a pseudo-terminal, for functions 3 (read holding
 registers), 6 (write single register) and 16 (write multiple registers). Addresses are used as
 sent on the wire (no 40001 offset). An address the table does not hold gets exception code 2,
-an unknown function code 1, a bad quantity 3. Written registers are stored; nothing else is
-simulated, except a paged log: with --log-index ADDRESS, a line "address@index=value" gives the
+another function code 1. Written registers are stored; nothing else is simulated, except a paged log: with --log-index ADDRESS, a line "address@index=value" gives the
 value that register reads while the register at ADDRESS holds index (the controller shows the log
-entry whose slot number was written there). On RTU only frames for its slave address (and broadcast 0, not answered) with a good
+entry whose slot number was written there). On RTU only frames for slave address 1 with a good
 CRC are handled; a frame ends after 10 ms of silence.
 
-Usage: python3 stubs/device.py REGISTER_FILE [--port N] [--slave N] [--bad-crc ADDRESS] [--log-index ADDRESS]
+Usage: python3 stubs/device.py REGISTER_FILE [--port N] [--bad-crc ADDRESS] [--log-index ADDRESS]
   --port 0 (default) picks a free port. Prints, then serves until killed:
     TCP 127.0.0.1 <port>
     PTY <path of the pseudo-terminal>
@@ -27,8 +26,7 @@ import sys
 import threading
 import tty
 
-MAX_READ = 125
-MAX_WRITE = 123
+SLAVE_ADDRESS = 1
 
 
 def crc16(data):
@@ -72,31 +70,25 @@ class Device:
             return bytes([function | 0x80, code])
 
         with self.lock:
-            if function == 3 and len(pdu) == 5:
+            if function == 3:
                 address, count = struct.unpack('>HH', pdu[1:5])
-                if not 1 <= count <= MAX_READ:
-                    return error(3)
                 if not self.holds(address, count):
                     return error(2)
                 words = [self.read(a) for a in range(address, address + count)]
                 return bytes([3, 2 * count]) + struct.pack('>%dH' % count, *words)
-            if function == 6 and len(pdu) == 5:
+            if function == 6:
                 address, value = struct.unpack('>HH', pdu[1:5])
                 if not self.holds(address, 1):
                     return error(2)
                 self.registers[address] = value
                 return bytes(pdu)
-            if function == 16 and len(pdu) >= 6:
-                address, count, byte_count = struct.unpack('>HHB', pdu[1:6])
-                if not 1 <= count <= MAX_WRITE or byte_count != 2 * count or len(pdu) != 6 + byte_count:
-                    return error(3)
+            if function == 16:
+                address, count = struct.unpack('>HH', pdu[1:5])
                 if not self.holds(address, count):
                     return error(2)
                 for i, value in enumerate(struct.unpack('>%dH' % count, pdu[6:])):
                     self.registers[address + i] = value
                 return bytes([16]) + struct.pack('>HH', address, count)
-            if function in (3, 6, 16):
-                return error(3)
             return error(1)
 
 
@@ -108,7 +100,7 @@ def serve_tcp_client(device, conn):
                 return
             transaction, protocol, length, unit = struct.unpack('>HHHB', header)
             pdu = read_exactly(conn, length - 1)
-            if pdu is None or protocol != 0 or length < 2:
+            if pdu is None:
                 return
             reply = device.process(pdu)
             conn.sendall(struct.pack('>HHHB', transaction, 0, len(reply) + 1, unit) + reply)
@@ -130,7 +122,7 @@ def serve_tcp(device, server):
         threading.Thread(target=serve_tcp_client, args=(device, conn), daemon=True).start()
 
 
-def serve_rtu(device, master, slave_address, bad_crc_address):
+def serve_rtu(device, master, bad_crc_address):
     frame = b''
     while True:
         ready, _, _ = select.select([master], [], [], 0.01 if frame else None)
@@ -141,12 +133,9 @@ def serve_rtu(device, master, slave_address, bad_crc_address):
         request, frame = frame, b''
         if len(request) < 4 or crc16(request[:-2]) != int.from_bytes(request[-2:], 'little'):
             continue
-        if request[0] not in (slave_address, 0):
+        if request[0] != SLAVE_ADDRESS:
             continue
-        reply_pdu = device.process(request[1:-2])
-        if request[0] == 0:
-            continue
-        reply = bytes([slave_address]) + reply_pdu
+        reply = bytes([SLAVE_ADDRESS]) + device.process(request[1:-2])
         crc = crc16(reply)
         if bad_crc_address is not None and len(request) >= 6 and \
                 int.from_bytes(request[2:4], 'big') == bad_crc_address:
@@ -158,7 +147,6 @@ def main():
     parser = argparse.ArgumentParser(description='Stand-in Modbus compressor device (TCP and RTU on a pty).')
     parser.add_argument('registers', help='file of address=value lines')
     parser.add_argument('--port', type=int, default=0, help='TCP port on 127.0.0.1 (0 = pick a free one)')
-    parser.add_argument('--slave', type=int, default=1, help='RTU slave address (default 1)')
     parser.add_argument('--bad-crc', type=int, default=None, metavar='ADDRESS',
                         help='send a wrong CRC in RTU replies to requests starting at ADDRESS')
     parser.add_argument('--log-index', type=int, default=None, metavar='ADDRESS',
@@ -182,7 +170,7 @@ def main():
 
     threading.Thread(target=serve_tcp, args=(device, server), daemon=True).start()
     # The slave end stays open here so the pty survives the client closing and reopening it.
-    serve_rtu(device, master, args.slave, args.bad_crc)
+    serve_rtu(device, master, args.bad_crc)
 
 
 if __name__ == '__main__':
