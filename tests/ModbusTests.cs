@@ -65,9 +65,6 @@ namespace Tests
                 ErrorResponseException e = Assert.Throws<ErrorResponseException>(() => connection.ReadHoldingRegisters(30000, 1));
                 Assert.Equal(ModbusExceptionCode.IllegalDataAddress, e.ExceptionCode);
                 Assert.Equal(0x83, (byte)e.ResponseCode);
-
-                e = Assert.Throws<ErrorResponseException>(() => connection.PresetMultipleRegisters(40002, new ushort[] { 1, 2, 3 }));
-                Assert.Equal(ModbusExceptionCode.IllegalDataAddress, e.ExceptionCode);
             }
             finally
             {

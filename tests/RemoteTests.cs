@@ -12,8 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// A block over registers the stand-in device holds; 40026-40028 lie between two of them and
-    /// the device does not hold them.
+    /// A block over registers the stand-in device holds, with gaps between them.
     /// </summary>
     public class RemoteTestBlock : CompressorModelBase
     {
@@ -28,6 +27,10 @@ namespace Tests
 
         [UseRegister(40029, MainRegister = true)]
         public CompressorUShort Mode { get; set; }
+
+        [UseRegister(40030, MainRegister = true, ReadWriteDifferent = true, WriteRestrictionLevel = RestrictionLevel.User)]
+        [SetProperty("Mask", (ushort)0x1F)]
+        public ReadWriteDifferentBitwiseMode Control { get; set; }
     }
 
     public class RemoteTests : IClassFixture<ModbusDevice>
@@ -102,9 +105,25 @@ namespace Tests
             ModbusRemoteCompressor remote = Connect(device, block);
             try
             {
+                remote.PollingEnabled = false;
                 block.Setting.Value = (ushort)321;
                 Assert.Equal(321, DeviceRegister(40024));
                 Assert.False(block.Setting.Editing);
+
+                // A register being edited is not overwritten by a read.
+                Register setting = block.GetRegisterByAddress(40024);
+                setting.Editing = true;
+                DeviceRegister(40024, 9);
+                remote.UpdateRegisters(40024, 40024);
+                Assert.Equal(321, setting.Value);
+
+                // A read-write-different register is written with its WriteValue.
+                DeviceRegister(40030, 0x0100);
+                remote.UpdateRegisters(40030, 40030);
+                block.Control.Value = 2;
+                Register control = block.GetRegisterByAddress(40030);
+                Assert.NotEqual(control.Value, control.WriteValue);
+                Assert.Equal(control.WriteValue, DeviceRegister(40030));
             }
             finally
             {
