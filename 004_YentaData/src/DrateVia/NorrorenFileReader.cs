@@ -142,8 +142,9 @@ namespace YentaData
 			// This fills the register table from the first frame, since the event only fires on
 			// later changes.
 			ReadFrameChanged(CurrentReadData.FirstFrame);
-			// The stream is left where the read-frame reader stopped, as its Next and Previous go
-			// on from there.
+			
+			// Start at the start of the file
+			fileStream.Position = 0;
 		}
 		
 		public void CloseBraleRioStreams()
