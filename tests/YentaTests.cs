@@ -124,14 +124,19 @@ namespace Tests
                 frames.Previous();
                 Assert.Equal(i, frames.CurrentFrame.GetValue(40000));
             }
-            frames.Seek(T0.AddSeconds(1500));
-            Assert.Equal(1500, frames.CurrentFrame.GetValue(40000));
+            frames.Seek(T0.AddSeconds(1501));
+            Assert.Equal(1501, frames.CurrentFrame.GetValue(40000));
             for (int i = 0; i < 100; i++)
                 frames.Previous();
-            Assert.Equal(1400, frames.CurrentFrame.GetValue(40000));
+            Assert.Equal(1401, frames.CurrentFrame.GetValue(40000));
             for (int i = 0; i < 300; i++)
                 frames.Next();
-            Assert.Equal(1700, frames.CurrentFrame.GetValue(40000));
+            Assert.Equal(1701, frames.CurrentFrame.GetValue(40000));
+            // A seek near the start leaves blank frames before the first row, which Previous does not enter.
+            frames.Seek(T0.AddSeconds(5));
+            for (int i = 0; i < 10; i++)
+                frames.Previous();
+            Assert.Equal(T0, frames.CurrentFrame.TimeStamp);
             reader.Deinitialize();
         }
 
