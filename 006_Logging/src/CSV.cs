@@ -112,7 +112,7 @@ namespace Logging
 
             public CSVStream(string delimiter)
             {
-                Delimiter = delimiter ?? DEFAULT_CSV_DELIMITER;
+                Delimiter = delimiter;
                 RowExpression = CSV_EXPRESSION_SPLIT_ROW.Replace("{DELIM}", Regex.Escape(Delimiter));
                 Buffer = new Byte[BUFFERSIZE_READ];
             }
@@ -154,8 +154,7 @@ namespace Logging
 
             public void Close()
             {
-                if (DataStream != null)
-                    DataStream.Close();
+                DataStream.Close();
                 DataStream = null;
             }
 

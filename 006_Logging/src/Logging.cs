@@ -63,7 +63,7 @@ namespace Logging
         /// file goes to <see cref="ApplicationLogsPath"/> (the "Logs" folder beside the program
         /// unless a caller sets it first).
         /// </summary>
-        public static void Initialize()
+        private static void Initialize()
         {
             if (_InitializeStarted)
                 return;
