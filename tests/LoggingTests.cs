@@ -8,12 +8,6 @@ namespace Tests
 {
     public class LoggingTests
     {
-        private class Reader : CSVStream
-        {
-            public Reader() : base(";") { }
-            public long Position { get { return DataStream.Position; } set { DataStream.Position = value; } }
-        }
-
         [Fact]
         public void CsvRowsAreWrittenReadBothWaysAndFoundByBisection()
         {
@@ -31,7 +25,7 @@ namespace Tests
             writer.Close();
             Assert.StartsWith("#Test data\r\n\"TimeStamp\";\"40001\";\r\n\"10\";\"101\";\r\n", File.ReadAllText(path));
 
-            Reader reader = new Reader();
+            CSVStream reader = new CSVStream(";");
             reader.Open(File.OpenRead(path));
             Assert.Equal("101", reader.ReadNextCSVRow()["40001"]);
             Assert.Equal("102", reader.ReadNextCSVRow()["40001"]);
