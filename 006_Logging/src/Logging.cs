@@ -65,15 +65,19 @@ namespace Logging
         /// </summary>
         private static void Initialize()
         {
-            if (_InitializeStarted)
-                return;
-            _InitializeStarted = true;
-            ApplicationLogsPath = ApplicationLogsPath ?? Path.Combine(ApplicationStartupPath, "Logs");
-            GlobalContext.Properties["LogsPath"] = ApplicationLogsPath;
-            _InitializeFilePath = Path.Combine(ApplicationStartupPath, FILENAME_LOG4NET);
-            if (File.Exists(_InitializeFilePath))
-                XmlConfigurator.Configure(LogManager.GetRepository(typeof(Logging).Assembly), new FileInfo(_InitializeFilePath));
-            IsInitialized = true;
+            // Threads that log while another one configures wait for it, so no line is lost.
+            lock (Log)
+            {
+                if (_InitializeStarted)
+                    return;
+                _InitializeStarted = true;
+                ApplicationLogsPath = ApplicationLogsPath ?? Path.Combine(ApplicationStartupPath, "Logs");
+                GlobalContext.Properties["LogsPath"] = ApplicationLogsPath;
+                _InitializeFilePath = Path.Combine(ApplicationStartupPath, FILENAME_LOG4NET);
+                if (File.Exists(_InitializeFilePath))
+                    XmlConfigurator.Configure(LogManager.GetRepository(typeof(Logging).Assembly), new FileInfo(_InitializeFilePath));
+                IsInitialized = true;
+            }
         }
 
         private static ILog Logger
