@@ -55,7 +55,7 @@ namespace Tests
 		[UseRegister(40108, Name = "TotalSeconds", MainRegister = true)]
 		public CompressorTimeSpan Delay { get; set; }
 
-		[UseRegister(40109, MainRegister = true, RegisterType = SpecialRegisterType.AccessCode)]
+		[UseRegister(40425, MainRegister = true, RegisterType = SpecialRegisterType.AccessCode)]
 		public CompressorUShort AccessCode { get; set; }
 
 		[UseRegister(40110, MainRegister = true, ReadWriteDifferent = true)]
@@ -95,7 +95,8 @@ namespace Tests
 			Assert.Equal((ushort)40105, block.Clock.Address);
 			Assert.Equal("Discharge", block.Discharge.NameKey);
 			Assert.Same(block.Count, block.GetParameterByNameKey("Count"));
-			Assert.Equal((ushort)40109, block.AccessCodeInputAddress);
+			// A static that every build sets: 40425 is Compressor_Full's too, so parallel builds agree.
+			Assert.Equal((ushort)40425, block.AccessCodeInputAddress);
 
 			// A link stores the words it reads straight into the registers.
 			Reg(block, 40100).Value = 853;

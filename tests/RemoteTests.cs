@@ -80,10 +80,6 @@ namespace Tests
                 Assert.Equal(85.3f, (float)block.Reading.Value, 3);
                 Assert.Equal(5, (ushort)block.Mode.Value);
 
-                remote.WaitForParameter(block.Reading, 500, v => (float)v > 85f);
-                DeviceRegister(40021, 12);
-                Assert.Throws<ModbusTimeoutException>(() => remote.WaitForParameter(block.Reading, 200, v => (float)v > 85f));
-
                 remote.PollingEnabled = true;
                 DeviceRegister(40021, 999);
                 Stopwatch watch = Stopwatch.StartNew();
@@ -164,7 +160,7 @@ namespace Tests
             {
                 remote.PollingEnabled = false;
                 own.Dispose();
-                Assert.False(remote.TryRemoteOperation(() => remote.UpdateRegisters(40021, 40021)));
+                Assert.ThrowsAny<ModbusException>(() => remote.UpdateRegisters(40021, 40021));
                 Assert.Equal(RemoteConnectionState.ErrorNoConnection, remote.State);
                 Assert.False(remote.HasValidCompressorConnection);
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using BraleRio.Model;
@@ -21,10 +20,6 @@ namespace BraleRio.Remote
         /// AllowSavingToEEPROM (CompressorIdentificationInfo): written to 1 before an "AutoEnableEEPROM" write.
         /// </summary>
         public const ushort ALLOW_SAVING_TO_EEPROM_ADDRESS = 40020;
-        /// <summary>
-        /// Milliseconds between two reads while waiting for a parameter.
-        /// </summary>
-        public const int WAIT_INTERVAL = 50;
         #endregion
 
         #region Members
@@ -126,42 +121,6 @@ namespace BraleRio.Remote
                 Thread.Sleep(interval);
             }
             throw new ModbusTimeoutException(new TimeoutException(string.Format("Register {0} did not reach {1}.", address, value)));
-        }
-
-        /// <summary>
-        /// Reads the variable's registers until <paramref name="test"/> accepts its value; throws
-        /// <see cref="ModbusTimeoutException"/> when <paramref name="timeout"/> ms pass first.
-        /// </summary>
-        public void WaitForParameter(CompressorVariableBase variable, int timeout, Predicate<object> test)
-        {
-            List<ushort> addresses = CompressorModel.Registers.Where(r => r.Targets.Contains(variable)).Select(r => r.Address).ToList();
-            Stopwatch watch = Stopwatch.StartNew();
-            while (true)
-            {
-                UpdateRegisters(addresses.Min(), addresses.Max());
-                if (test(variable.Value))
-                    return;
-                if (watch.ElapsedMilliseconds >= timeout)
-                    throw new ModbusTimeoutException(new TimeoutException(string.Format("{0} did not reach the value waited for.", variable.Name)));
-                Thread.Sleep(WAIT_INTERVAL);
-            }
-        }
-
-        /// <summary>
-        /// Runs <paramref name="operation"/>; a Modbus failure (already reported in <see cref="State"/>)
-        /// makes it return false instead of throwing.
-        /// </summary>
-        public bool TryRemoteOperation(Action operation)
-        {
-            try
-            {
-                operation();
-                return true;
-            }
-            catch (ModbusException)
-            {
-                return false;
-            }
         }
 
         /// <summary>

@@ -73,8 +73,8 @@ namespace BraleRio.Compressors
         #endregion
 
         /// <summary>
-        /// Passes null as the register list, so this aggregate owns no registers of its own and
-        /// depends on its sub-blocks.
+        /// Passes null as the register list, so the base class creates a new list that every
+        /// sub-block shares.
         /// </summary>
         public Compressor_Full()
             : base((List<Register>)null)

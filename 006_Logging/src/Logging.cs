@@ -42,10 +42,8 @@ namespace Logging
         #endregion
 
         #region INTERNAL VARIABLES
-#pragma warning disable 169 // Field never used
         private static string _InitializeFilePath = null;
         private static bool _InitializeStarted;
-#pragma warning restore 169 // Field never used
 
         private static readonly ILog Log = LogManager.GetLogger(typeof(Logging));
 
@@ -92,10 +90,6 @@ namespace Logging
         public static void Debug(object message) { Logger.Debug(message); }
         public static void Error(object message, Exception exception) { Logger.Error(message, exception); }
         public static void ErrorFormat(string format, params object[] args) { Logger.ErrorFormat(format, args); }
-        public static void Fatal(object message, Exception exception) { Logger.Fatal(message, exception); }
-        public static void FatalFormat(string format, params object[] args) { Logger.FatalFormat(format, args); }
-        public static void InfoFormat(string format, params object[] args) { Logger.InfoFormat(format, args); }
-        public static void Warn(object message) { Logger.Warn(message); }
 
         #endregion
     }
