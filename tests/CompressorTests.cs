@@ -98,6 +98,33 @@ namespace Tests
             });
         }
 
+        [Fact]
+        public void SharedRegisterWrites_KeepTheOtherVariablesBits()
+        {
+            Compressor_Full model = new Compressor_Full();
+            CompressorControl control = model.Control;
+            foreach (var (address, start, write, expected) in new (ushort, ushort, Action, ushort)[]
+            {
+                (40413, 0x4302, () => model.Identification.RefrigerantType.Parse("R1234ze"), 0x4303),
+                (40167, 0x0101, () => control.FaultMask_DischargeTemperature.Value = true, 0x0103),
+                (40220, 0x0A02, () => control.Startup_PrecoolConfiguration.Value = 1, 0x0A01),
+                (40220, 0x0A02, () => control.Startup_PrecoolTime.Value = 20f, 0x1402),
+                (0xA357, 0x4321, () => control.FaultLimit_SinglePhaseOverCurrentCount.Value = 5, 0x4351),
+            })
+            {
+                model.GetRegisterByAddress(address).Value = start;
+                write();
+                Assert.Equal(expected, model.GetRegisterByAddress(address).Value);
+            }
+            Assert.Equal((ushort)2, model.Identification.BearingMap.Value);
+
+            // A count whose scaled word lands a hair under a whole number reads as that number.
+            model.GetRegisterByAddress(0xA357).Value = 0x2000;
+            Assert.Equal((ushort)2, control.FaultLimit_GeneratorModeCount.Value);
+            model.GetRegisterByAddress(40030).Value = 35;
+            Assert.Equal(0.35f, (float)control.IGVOpenPercentage.Value, 3);
+        }
+
         /// <summary>
         /// Downloads the log and gives the entry numbers k (from Word2) with their times.
         /// </summary>

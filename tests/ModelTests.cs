@@ -29,7 +29,6 @@ namespace Tests
 
 		[UseRegister(40102, MainRegister = true)]
 		[SetProperty("Mask", (ushort)0x0004)]
-		[SetProperty("RetainUnmaskedValues", true)]
 		public CompressorBool Flag { get; set; }
 
 		[UseRegister(40102, MainRegister = true)]
@@ -195,7 +194,8 @@ namespace Tests
 			var block = new ModelTestBlock(null);
 			Reg(block, 40102).Value = 0xFF0F;
 
-			// Writing a mode keeps the bits outside the mask only when RetainUnmaskedValues is set.
+			// Writing a mode keeps the bits outside the mask unless RetainUnmaskedValues is cleared.
+			block.Mode.RetainUnmaskedValues = false;
 			block.Mode.Parse("Levitate");
 			Assert.Equal((ushort)0x0010, Reg(block, 40102).Value);
 			block.Mode.RetainUnmaskedValues = true;

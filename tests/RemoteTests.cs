@@ -163,6 +163,11 @@ namespace Tests
                 Assert.ThrowsAny<ModbusException>(() => remote.UpdateRegisters(40021, 40021));
                 Assert.Equal(RemoteConnectionState.ErrorNoConnection, remote.State);
                 Assert.False(remote.HasValidCompressorConnection);
+
+                // A write that fails leaves the register free for the reads that follow.
+                block.Setting.Editing = true;
+                Assert.ThrowsAny<ModbusException>(() => block.Setting.Value = (ushort)5);
+                Assert.False(block.Setting.Editing);
             }
             finally
             {

@@ -16,7 +16,7 @@ namespace BraleRio.Model.UnitConversion.Types
 		public ushort Mask { get { return this.mask; } set { this.mask = value; } }
 
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Parameter)]
-		public bool RetainUnmaskedValues { get; set; }
+		public bool RetainUnmaskedValues { get; set; } = true;
 
 		#region AddressString
 

@@ -151,7 +151,8 @@ namespace BraleRio.Model.UnitConversion.Types
 					}
 					else if (null == this.MinSec)
 					{
-						this.TotalSeconds.Value = (ushort)((float)value / this.Scale);
+						// Only the bits within Mask are written; the others are kept.
+						this.TotalSeconds.Value = (ushort)((this.TotalSeconds.Value & ~this.Mask) | ((ushort)((float)value / this.Scale) & this.Mask));
 					}
 					else
 					{

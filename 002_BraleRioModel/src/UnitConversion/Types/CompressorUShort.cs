@@ -16,7 +16,7 @@ namespace BraleRio.Model.UnitConversion.Types
 		public ushort Mask { get { return this.mask; } set { this.mask = value; } }
 
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Parameter)]
-		public bool RetainUnmaskedValues { get; set; }
+		public bool RetainUnmaskedValues { get; set; } = true;
 
 		#region AddressString
 
@@ -33,8 +33,9 @@ namespace BraleRio.Model.UnitConversion.Types
 			{
 				if (this.register.hasValue)
 				{
-					// The mask is applied before scaling, so mask 0 always reads 0.
-					return (ushort)(((register.Value & mask) * this.Scale));
+					// The mask is applied before scaling, so mask 0 always reads 0; the scaled word is
+					// rounded to the nearest count.
+					return (ushort)Math.Round((register.Value & mask) * this.Scale);
 				}
 
 				return 0;
@@ -56,18 +57,10 @@ namespace BraleRio.Model.UnitConversion.Types
 
 					if (0 != this.Mask)
 					{
-						// This shifts the value left by Mask minus 1 and tests bit 0, but both
-						// branches write the same value.
-						if (0x00 == ((fValue << (this.Mask-1)) & 0x01))
-						{
-							// Only return the masked value, don't include the unmasked value
-							this.register.Value = (ushort)(fValue);
-						}
-						else
-						{
-							// Something like FREQ_DESIRED where the masked version has a 0x10000, directly write
-							this.register.Value = fValue;
-						}
+						// Only the bits within Mask are written; the others are kept when
+						// RetainUnmaskedValues is set.
+						ushort kept = (ushort)(this.RetainUnmaskedValues ? (this.register.Value & ~this.Mask) : 0);
+						this.register.Value = (ushort)(kept | (fValue & this.Mask));
 					}
 					else
 						this.register.Value = fValue;

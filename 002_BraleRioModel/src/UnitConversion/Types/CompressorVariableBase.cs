@@ -222,13 +222,18 @@ namespace BraleRio.Model.UnitConversion.Types
 		/// </summary>
 		protected void OnUserRegisterUpdate(params Register[] registers)
 		{
-			foreach (Register register in registers)
+			try
 			{
-				if (null == register)
-					continue;
-				if (null != this.userRegisterUpdate)
-					this.userRegisterUpdate(register);
-				register.Editing = false;
+				foreach (Register register in registers)
+					if (null != register && null != this.userRegisterUpdate)
+						this.userRegisterUpdate(register);
+			}
+			finally
+			{
+				// A write that fails still frees the registers, so later reads update them again.
+				foreach (Register register in registers)
+					if (null != register)
+						register.Editing = false;
 			}
 			this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(this.Value)));
 		}

@@ -6,8 +6,8 @@ namespace BraleRio.Model.UnitConversion.Types
         public IGVOpeningPercent()
             : base()
         {
-            // Scale is set to 100 for this percentage.
-            Scale = 100;
+            // The register holds hundredths of a percent, so Scale is set to 0.01.
+            Scale = 0.01f;
         }
 
         [GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]

@@ -93,14 +93,14 @@ namespace BraleRio.Model.UnitConversion.Types
 		}
 
 		/// <summary>
-		/// Decides whether bits outside Mask are kept when a new value is written.
+		/// Decides whether bits outside Mask are kept when a new value is written; they are by default.
 		/// </summary>
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Parameter)]
 		public bool RetainUnmaskedValues
 		{
 			get;
 			set;
-		}
+		} = true;
 
 		/// <summary>
 		/// The masked bits of Source shifted down by Scale; writing shifts back and keeps the bits
