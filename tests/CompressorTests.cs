@@ -29,6 +29,7 @@ namespace Tests
             seed[40026] = 0x0002;   // FaultFlags: discharge temperature fault
             seed[40036] = 456;      // DischargeTemperature
             seed[40063] = 5000;     // EXV1CurrentPosition
+            seed[40212] = 1000;     // TotalRuntime hours
             List<string> lines = seed.Select(p => p.Key + "=" + p.Value).ToList();
             for (int k = 0; k < Slots.Length; k++)
             {
@@ -79,6 +80,9 @@ namespace Tests
                 Assert.Equal(true, model.Control.Fault_DischargeTemperature.Value);
                 Assert.Equal(false, model.Control.Fault_InverterTemperature.Value);
                 Assert.Equal(5000 * model.EXV1.CurrentPosition.Scale, model.EXV1.CurrentPosition.Value);
+                // Run-time counters show whole hours; a zero time shows as empty text.
+                Assert.Equal("1000", model.History.TotalRuntime.ValueText);
+                Assert.Equal("", model.History.TotalStandbyTime.ValueText);
                 // A user's edit on a block reaches the device through the link's one subscription.
                 model.EXV1.StartPosition.Value = 1234 * model.EXV1.StartPosition.Scale;
                 Assert.Equal(new ushort[] { 1234 }, link.ReadHoldingRegisters(40064, 1));
@@ -246,6 +250,12 @@ namespace Tests
             Assert.Equal(1, ready);
             Assert.Equal("Compressor controller startup 107", imported.EventLog_Description.ValueText);
             Assert.Equal(CompressorDevice.FirstEntry, imported.TimeStamp);
+
+            // Details whose lists no file holds show as their numbers.
+            source.EventLog_Description.SetRawValue(0x00, 0x03, 2, 0);
+            Assert.Equal("Bearing controller information: 2", source.EventLog_Description.ValueText);
+            source.EventLog_Description.SetRawValue(0x01, 0x00, 7, 4);
+            Assert.Equal("Event 0x0100: 7, 4", source.EventLog_Description.ValueText);
         }
     }
 }

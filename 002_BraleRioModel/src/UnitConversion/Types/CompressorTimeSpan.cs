@@ -37,6 +37,27 @@ namespace BraleRio.Model.UnitConversion.Types
 		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
 		public Register TotalSeconds { get; set; }
 
+		/// <summary>
+		/// Read with the time; the value does not use them.
+		/// </summary>
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
+		public Register Version { get; set; }
+
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Register)]
+		public Register Revision { get; set; }
+
+		/// <summary>
+		/// The value is the whole hours of the Hours register.
+		/// </summary>
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Parameter)]
+		public bool DisplayHoursOnly { get; set; }
+
+		/// <summary>
+		/// A zero time shows as empty text rather than 0.
+		/// </summary>
+		[GeneratedProperty(GeneratedProperty.VariablePropertyType.Parameter)]
+		public bool HideEmptyValue { get; set; }
+
 		public override ushort Address { get { return this.AnyRegister.Address; } }
 
 		protected override Register ValueRegister { get { return this.MinSec ?? this.TotalSeconds; } }
@@ -106,6 +127,8 @@ namespace BraleRio.Model.UnitConversion.Types
 				{
 					hours = this.Hours.Value;
 					hours = MathB.sumRegisters(hours, 0);
+					if (this.DisplayHoursOnly)
+						return (float)hours;
 					// Worked example: hours 1 and masked 120 give (1 + 2) / 60 = 0.05.
 					time = (((float)hours) + ((float)masked_other / 60f)) / 60f;
 				}
@@ -162,6 +185,11 @@ namespace BraleRio.Model.UnitConversion.Types
 					this.OnUserRegisterUpdate(this.Hours, this.MinSec, this.TotalSeconds);
 				}
 			}
+		}
+
+		public override string ToString()
+		{
+			return this.HideEmptyValue && 0f.Equals(this.Value) ? String.Empty : base.ToString();
 		}
 
 		#endregion

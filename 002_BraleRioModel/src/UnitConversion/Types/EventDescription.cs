@@ -16,11 +16,12 @@ namespace BraleRio.Model.UnitConversion.Types
 
 		/// <summary>
 		/// Gives the text of entry number value of a comma-separated key list; a value past the list
-		/// shows as its number.
+		/// shows as its number, and so does every value of a Modes attribute ("Key\u001B{Kind(#SubType,
+		/// LIST)}|..."), whose detail lists no file holds.
 		/// </summary>
 		public static string TranslateModeEvent(string modes, ushort value)
 		{
-			string[] keys = null == modes ? new string[0] : modes.Split(',');
+			string[] keys = null == modes || modes.Contains("\u001B") ? new string[0] : modes.Split(',');
 			return value < keys.Length ? BraleRioFormatting.GetString(keys[value]) : value.ToString();
 		}
 
