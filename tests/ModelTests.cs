@@ -220,6 +220,10 @@ namespace Tests
 			// A control mode word counts from the second mode: the first stands for 0xFFFF.
 			Reg(block, 40110).Value = 2;
 			Assert.Equal("Analog Input", block.Control.ValueText);
+			// A control mode write keeps the other bits once, not twice.
+			Reg(block, 40110).Value = 0x0100;
+			block.Control.Value = 4;
+			Assert.Equal((ushort)0x0102, Reg(block, 40110).Value);
 		}
 
 		[Fact]
@@ -247,6 +251,38 @@ namespace Tests
 			Assert.Throws<FormatException>(() => block.Mode.Parse("Sideways"));
 			block.Discharge.Parse(" 12.5 ");
 			Assert.Equal((ushort)125, Reg(block, 40100).Value);
+		}
+
+		[Fact]
+		public void TwoWordTimesFloatsShortsAndCoefficientsReadBackWhatIsWritten()
+		{
+			var span = new CompressorTimeSpanGreenLight { HoursLow = new Register { Address = 1 }, SecondsInHour = new Register { Address = 2 }, Mask = 0xFFFF, Scale = 1f };
+			span.HoursLow.Value = 2;
+			span.SecondsInHour.Value = 1800;
+			Assert.Equal(2.5f, (float)span.Value, 3);
+			Assert.Equal("1", span.AddressString);
+
+			var hundredth = new CompressorSingleFloat100 { Upper = new Register(), Lower = new Register() };
+			hundredth.Value = 2f;
+			Assert.Equal(2f, hundredth.Value);
+			hundredth.Value = 20f;
+			Assert.Equal(32767 / 4096f, (float)hundredth.Value, 3);
+			var tenth = new CompressorSingleFloatMult10 { Upper = new Register(), Lower = new Register() };
+			tenth.Value = 10f;
+			Assert.Equal(10f, tenth.Value);
+
+			var signed = new CompressorShort { Source = new Register(), Scale = 0.1f };
+			signed.Source.Value = 0xFF9C;
+			Assert.Equal((short)-10, signed.Value);
+			signed.Value = (ushort)5;
+			Assert.Equal((ushort)50, signed.Source.Value);
+
+			// A model past index 11 of 40413's bits 8-12 takes the coefficient's own scale.
+			var coefficient = new EnvelopeCoefficient { Source = new Register(), CompressorModel = new Register(), Scale = 0.0001f };
+			coefficient.Source.Value = 12345;
+			Assert.Equal(12.345f, (float)coefficient.Value, 3);
+			coefficient.CompressorModel.Value = 13 << 8;
+			Assert.Equal(1.2345f, (float)coefficient.Value, 4);
 		}
 
 		[Fact]

@@ -113,9 +113,10 @@ namespace Tests
                 remote.UpdateRegisters(40024, 40024);
                 Assert.Equal(321, setting.Value);
 
-                // A read-write-different register is written with its WriteValue.
+                // A read-write-different register is written with its WriteValue, here without the read bits.
                 DeviceRegister(40030, 0x0100);
                 remote.UpdateRegisters(40030, 40030);
+                block.Control.RetainUnmaskedValues = false;
                 block.Control.Value = 2;
                 Register control = block.GetRegisterByAddress(40030);
                 Assert.NotEqual(control.Value, control.WriteValue);

@@ -68,7 +68,7 @@ namespace BraleRio.Model.UnitConversion.Types
 				// Calculate in reverse.  desired * KE = Voltage
 				if (null != this.Mask)
 				{
-					this.Register_Value = (ushort)(((uint)value) * this.emfCoefficient.Value);
+					this.Register_Value = (ushort)(((uint)value) * this.emfCoefficient.Value / 10);
 
 				}
 				else

@@ -21,20 +21,23 @@ namespace BraleRio.Model.UnitConversion.Types
 				{
 					return this.ValueType == typeof(uint)
 						? (uint)((this.register.Value) * this.Scale)
-						: (object)(short.Parse(((this.register.Value) * this.Scale).ToString()));
+						: (object)(short)Math.Round((short)this.register.Value * this.Scale);
 				}
 
 				return -1F;
 			}
 			set
 			{
-				// A ushort passes this check but no branch writes it.
 				if (value is short || value is ushort || value is int || value is uint)
 				{
 					// We don't need more than 16-bits alloted to represent an integer-value in an SMT variable.
 					if (value is short)
 					{
 						this.register.Value = (ushort)(((short)value) / this.Scale);
+					}
+					else if (value is ushort)
+					{
+						this.register.Value = (ushort)(((ushort)value) / this.Scale);
 					}
 					else if (value is int)
 					{

@@ -39,10 +39,10 @@ namespace BraleRio.Model.UnitConversion.Types
 					// Inputs are capped at 275 before encoding.
 					value = Math.Min((float)value, (275.0f));
 
-					ushort fValue = (ushort)(((float)value / (this.Scale)) * 4096.0);
-					// Writing sets Upper to 1, which is the flag value that makes the getter
-					// return null.
-					this.Upper.Value = 0x0001;
+					// Lower holds a signed word, so the encoded value stops at the ends of its range.
+					ushort fValue = (ushort)(short)Math.Max(short.MinValue, Math.Min(short.MaxValue, ((float)value / (this.Scale)) * 4096.0));
+					// A written value is not the factory default, so Upper is cleared.
+					this.Upper.Value = 0x0000;
 					this.Lower.Value = fValue;
 				}
 			}

@@ -25,9 +25,8 @@ namespace BraleRio.Model.UnitConversion.Types
 				{
 					value = Math.Min((float)value, (275.0f));
 
-					// The write stores value / Scale with no 0x8000 offset, so it does not invert
-					// the getter.
-					ushort fValue = (ushort)(((float)value / (this.Scale)));
+					// The write stores value / Scale offset by 0x8000, the inverse of the getter.
+					ushort fValue = (ushort)(((float)value / (this.Scale)) + 0x8000);
 					this.Upper.Value = fValue;
 					this.Lower.Value = 0x00;
 				}

@@ -55,10 +55,8 @@ namespace BraleRio.Model.UnitConversion.Types
 		{
 			get
 			{
-				if (null != this.HoursLow && null != this.SecondsInHour)
+				if (null != this.HoursHigh && null != this.HoursLow && null != this.SecondsInHour)
 				{
-					// This reads HoursHigh.Address even though only HoursLow and SecondsInHour
-					// were checked for null.
 					return String.Format("0x{0:X4}/0x{1:X4}/0x{2:X4}", this.HoursHigh.Address, this.HoursLow.Address, this.SecondsInHour.Address);
 				}
 				return this.AnyRegister.Address.ToString();
@@ -113,7 +111,7 @@ namespace BraleRio.Model.UnitConversion.Types
 					// The hours is required for a valid calculation.
 					if (null != this.SecondsInHour && this.SecondsInHour.hasValue)
 					{
-						value += this.SecondsInHour.Value;
+						value = value * 3600 + this.SecondsInHour.Value;
 						// Worked example: 2 hours plus 1800 seconds gives value 9000, so value2 =
 						// 2.5 and decHours = 1800.
 						value2 = value / 3600f;
@@ -136,9 +134,8 @@ namespace BraleRio.Model.UnitConversion.Types
 						}
 						else
 						{
-							// Without HideDecimalHour the result is decHours / 3600 rounded to 3
-							// places, which replaces the scaled value2.
-							value2 = (float)Math.Round(decHours / 3600.0, 3);
+							// Without HideDecimalHour the scaled hours keep 3 decimal places.
+							value2 = (float)Math.Round(value2, 3);
 						}
 					}
 
@@ -174,10 +171,12 @@ namespace BraleRio.Model.UnitConversion.Types
 					}
 					else
 					{
-						this.SecondsInHour.Value = (ushort)(float)value;
-						this.HoursLow.Value = 0;
-						// The float path requires HoursHigh to be mapped as well.
-						this.HoursHigh.Value = 0;
+						// A float is decimal hours, as the getter gives them.
+						int total = (int)(((float)value / this.Scale) * 3600.0f);
+						this.SecondsInHour.Value = (ushort)(total % 3600);
+						this.HoursLow.Value = (ushort)(total / 3600);
+						if (null != this.HoursHigh)
+							this.HoursHigh.Value = 0;
 					}
 				}
 			}

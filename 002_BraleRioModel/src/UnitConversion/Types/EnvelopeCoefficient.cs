@@ -2,8 +2,8 @@ using BraleRio.Model.Xml;
 namespace BraleRio.Model.UnitConversion.Types
 {
 	/// <summary>
-	/// Scales a raw register by Scale, with an extra factor of 10 chosen from bits 7-8 of the
-	/// compressor model register.
+	/// Scales a raw register by Scale, with an extra factor of 10 chosen from the model index in
+	/// bits 8-12 of the compressor model register.
 	/// </summary>
 	public class EnvelopeCoefficient : CompressorDecimal
 	{
@@ -27,8 +27,8 @@ namespace BraleRio.Model.UnitConversion.Types
 			{
 				ushort rawValue = Source.Value;
 				float scale = Scale;
-				// Bits 7-8 of the model register give a code of 0..3.
-				int modelCode = (CompressorModel.Value & 0x180) >> 7;
+				// Bits 8-12 of the model register give the model index, as CompressorModel reads it.
+				int modelCode = (CompressorModel.Value & 0x1F00) >> 8;
 				bool flag = modelCode > 11;
 				if (!flag)
 				{
@@ -42,7 +42,7 @@ namespace BraleRio.Model.UnitConversion.Types
 			{
 				float engineeringValue = (float)value;
 				float scale = Scale;
-				int modelCode = (CompressorModel.Value & 0x180) >> 7;
+				int modelCode = (CompressorModel.Value & 0x1F00) >> 8;
 				bool flag = modelCode > 11;
 				if (!flag)
 				{

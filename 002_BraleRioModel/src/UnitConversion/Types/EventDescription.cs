@@ -91,11 +91,10 @@ namespace BraleRio.Model.UnitConversion.Types
 		{
 			get
 			{
-				// A BMC_Info event edits Word3 and every other event edits Word2, so Editing
-				// follows the register that is shown.
+				// A BMC_Info event shows Word2, and so edits it, as every other event does.
 				return this.EventType switch
 				{
-					LoggedEventType.BMC_Info => this.word3,
+					LoggedEventType.BMC_Info => this.word2,
 					_ => this.word2,
 				};
 			}

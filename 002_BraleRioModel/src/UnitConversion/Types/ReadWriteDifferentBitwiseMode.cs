@@ -33,7 +33,7 @@ namespace BraleRio.Model.UnitConversion.Types
 					// Value.
 					Source.WriteValue = newValue;
 				}
-				Source.Value = (ushort)((Source.Value & ~Mask) + newValue);
+				Source.Value = (ushort)((Source.Value & ~Mask) | (newValue & Mask));
 				this.OnUserRegisterUpdate(Source);
 			}
 		}
