@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 using YentaData;
 using YentaData.Constants;
@@ -137,6 +138,26 @@ namespace Tests
             for (int i = 0; i < 10; i++)
                 frames.Previous();
             Assert.Equal(T0, frames.CurrentFrame.TimeStamp);
+            reader.Deinitialize();
+        }
+
+        [Fact]
+        public void CancellingWhileACompressorOpensEndsItsWait()
+        {
+            var reader = new YentaFileReader(Record("d"), Path.Combine(dir, "play"));
+            var started = new ManualResetEventSlim();
+            reader.DecompressionProgressUpdate += a =>
+            {
+                if (a.EventType == YentaDataStreamEventType.YentaDataStreamExtractStart)
+                {
+                    started.Set();
+                    Thread.Sleep(Timeout.Infinite);
+                }
+            };
+            var open = Task.Run(() => { try { reader.SetBraleRioStreams(reader.Identification.FindCompressor("SN1")); } catch (Exception) { } });
+            Assert.True(started.Wait(10000));
+            reader.CancelWorkThreads();
+            Assert.True(open.Wait(10000));
             reader.Deinitialize();
         }
 

@@ -443,10 +443,11 @@ namespace YentaData
 					}
 				}
 				// Blocks the caller until the extracted data reaches the trigger start time plus
-				// FrameFinalization seconds, or until Progress reaches 100. The stream is then
-				// opened while the worker is still writing, which is why the temp file is created
-				// with FileShare.Read.
-				while (args.EndTime < this.Identification.EventTrigger.GetStartTime(args.EndTime).AddSeconds((double)RegisterEventFrame.FrameFinalization) && args.Progress < 100)
+				// FrameFinalization seconds, until Progress reaches 100, or until the worker has
+				// ended (cancelled before it started, or aborted). The stream is then opened while
+				// the worker is still writing, which is why the temp file is created with
+				// FileShare.Read.
+				while (args.EndTime < this.Identification.EventTrigger.GetStartTime(args.EndTime).AddSeconds((double)RegisterEventFrame.FrameFinalization) && args.Progress < 100 && work.IsAlive)
 				{
 					Thread.Sleep(250);
 				}

@@ -296,9 +296,7 @@ namespace YentaData
         {
             bool retval = IsRecording;
 
-            // The return value is taken before this check. With no selected compressor the call
-            // reports true for an active recording yet leaves the trigger and its files open.
-            if (SelectedCompressor == null || !IsRecording)
+            if (!IsRecording)
             {
                 return retval;
             }
@@ -312,7 +310,8 @@ namespace YentaData
             // Files are closed only when a recording is active and a compressor is selected. If
             // the compressor was reselected mid-recording, only the newly selected compressor's
             // files are closed here.
-            SelectedCompressor.CloseFiles(EXTENSION_GZIP);
+            if (SelectedCompressor != null)
+                SelectedCompressor.CloseFiles(EXTENSION_GZIP);
 
             return retval;
         }

@@ -131,10 +131,10 @@ namespace YentaData.Types
 
             // A missing or malformed address leaves the start address at zero, with no log entry.
             ushort.TryParse(row["StartAddress"].ToString(), out startAddress);
-            // The stored list is split on single spaces, so one slot per value; doubled spaces or
-            // an empty column give empty slots, which stay zero. A single empty column yields a
-            // one-element array.
-            string[] values = row["Values"].ToString().Split(' ');
+            // The stored list is split on single commas, as the write routine joins it, so one slot
+            // per value; doubled commas or an empty column give empty slots, which stay zero. A
+            // single empty column yields a one-element array.
+            string[] values = row["Values"].ToString().Split(',');
 
             this.StartAddress = startAddress;
 
@@ -145,7 +145,7 @@ namespace YentaData.Types
             while (i < this.Values.Length)
             {
                 // A token that is not a 0-65535 integer leaves its slot at zero rather than
-                // failing, so a bad value keeps its position; "12 x 70000" gives {12, 0, 0}.
+                // failing, so a bad value keeps its position; "12,x,70000" gives {12, 0, 0}.
                 if (ushort.TryParse(values[i], out lastValue) == true)
                 {
                     this.Values[i] = lastValue;

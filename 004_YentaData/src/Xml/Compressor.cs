@@ -228,10 +228,10 @@ namespace YentaData.Xml
                     csvRow["StartAddress"] = startAddress.ToString();
                     var stringBuilder = "";
 
-                    for (int i = 0; i < values.Length; stringBuilder += values[i++] + " ")
+                    for (int i = 0; i < values.Length; stringBuilder += values[i++] + ",")
                         ;
 
-                    csvRow["Values"] = stringBuilder.TrimEnd(' ');
+                    csvRow["Values"] = stringBuilder.TrimEnd(',');
                 }
             );
         }
