@@ -127,6 +127,9 @@ namespace Tests
             Assert.Equal((ushort)2, control.FaultLimit_GeneratorModeCount.Value);
             model.GetRegisterByAddress(40030).Value = 35;
             Assert.Equal(0.35f, (float)control.IGVOpenPercentage.Value, 3);
+            // A motor fault flag with no mask of its own reads bit 0 only: a bearing warning is no overcurrent.
+            model.GetRegisterByAddress(0x9CAA).Value = 0x0080;
+            Assert.Equal(false, control.MotorFault_SinglePhaseOverCurrent.Value);
         }
 
         /// <summary>
@@ -224,6 +227,17 @@ namespace Tests
                 log.Stop();
                 Assert.Equal(CompressorLog.LogRetrievalState.Idle, log.OperationStatus);
             });
+
+            // A link that fails while the log initializes in the background aborts it.
+            ModbusDevice own = new ModbusDevice();
+            CompressorEventLogEntry other = new CompressorEventLogEntry(new List<Register>());
+            ModbusRemoteCompressor gone = new ModbusRemoteCompressor(new ModbusTcpConnection("127.0.0.1", own.TcpPort), other);
+            gone.Connect();
+            gone.PollingEnabled = false;
+            own.Dispose();
+            other.InitializeLogAsync(gone);
+            Assert.True(SpinWait.SpinUntil(() => other.OperationStatus == CompressorLog.LogRetrievalState.Aborted, 20000));
+            gone.Disconnect();
         }
 
         [Fact]

@@ -419,7 +419,8 @@ namespace BraleRio.Compressors
                         if (BearingInfo.IsShaftMovingAxially(TOLERANCE_CALIBRATION_AXIAL))
                         {
                             ChangeState(CalibrationThreadState.Phase1_Processing_AxialMovement, hParameters);
-                            eShaftMovementType = SampleType.Axial;
+                            // Added to a radial movement found above, which gives Both.
+                            eShaftMovementType |= SampleType.Axial;
                         }
 
                         // shaft movement ceased compared to the previous sample
@@ -1076,7 +1077,7 @@ namespace BraleRio.Compressors
         /// <returns>The maximum value of all elements collected.</returns>
         protected static float Max(Func<int, float> getValue, int length)
         {
-            float max = 5.0f;
+            float max = float.MinValue;
             for (int i = 0; i < length; i++)
             {
                 max = Math.Max(max, getValue(i));

@@ -224,13 +224,13 @@ namespace BraleRio.Compressors {
         [SetProperty("Modes", @"\Fast_Restart_Mode_Disabled/|\Fast_Restart_Mode_IGV_only/|\Fast_Restart_Mode_IGV_And_EXVs/")]
         public IndexedMode IGVFastStart_SkipONGeneratorMode { get; set; }
 
-        [UseRegister(40203, MainRegister=true, ReadRestrictionLevel=RestrictionLevel.Read, RegisterType=SpecialRegisterType.Boolean)]
+        [UseRegister(40203, MainRegister=true, ReadRestrictionLevel=RestrictionLevel.Read, RegisterType=SpecialRegisterType.UShort)]
         public StepCount IGVFastStart_SavedIGVPosition { get; set; }
 
         [UseRegister(40205, MainRegister=true, ReadRestrictionLevel=RestrictionLevel.Read, RegisterType=SpecialRegisterType.Boolean)]
         public CompressorBool IGVFastStart_FastRestartTriggered { get; set; }
 
-        [UseRegister(40209, MainRegister = true, ReadRestrictionLevel=RestrictionLevel.Engineering, WriteRestrictionLevel=RestrictionLevel.Engineering, RegisterType=SpecialRegisterType.Boolean)]
+        [UseRegister(40209, MainRegister = true, ReadRestrictionLevel=RestrictionLevel.Engineering, WriteRestrictionLevel=RestrictionLevel.Engineering, RegisterType=SpecialRegisterType.UShort)]
         public CompressorUShort IGVFastStart_FastRestartBMCSystemStateTriggerMask { get; set; }
 
         [UseRegister(40210, MainRegister = true, ReadRestrictionLevel=RestrictionLevel.Read, WriteRestrictionLevel=RestrictionLevel.Service)]

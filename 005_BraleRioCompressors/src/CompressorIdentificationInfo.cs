@@ -65,12 +65,17 @@ namespace BraleRio.Compressors
         {
             // do not lock this member from editing for the write
             RTC.Editing = true;
-            // The auto-enable variant of the write is used so the clock write can go through
-            // without a separate step to allow EEPROM saving first.
-            connection.WriteMultipleRegistersAutoEnableEEPROM(RTC.Address, TimeStamp.GetNewTimeStamp(date));
-
-            // free this member for editing
-            RTC.Editing = false;
+            try
+            {
+                // The auto-enable variant of the write is used so the clock write can go through
+                // without a separate step to allow EEPROM saving first.
+                connection.WriteMultipleRegistersAutoEnableEEPROM(RTC.Address, TimeStamp.GetNewTimeStamp(date));
+            }
+            finally
+            {
+                // free this member for editing, also when the write fails
+                RTC.Editing = false;
+            }
         }
 
         [UseRegister(40020, ReadRestrictionLevel = RestrictionLevel.Service, WriteRestrictionLevel = RestrictionLevel.Service,

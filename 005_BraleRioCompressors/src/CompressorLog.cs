@@ -93,7 +93,7 @@ namespace BraleRio.Compressors {
 
         /// <summary>
         /// The work runs on a pool thread. The state moves from Initializing to Idle when it
-        /// finishes.
+        /// finishes, or to Aborted when it fails.
         /// </summary>
         public void InitializeLogAsync(RemoteCompressorBase connection) {
             ThreadPool.QueueUserWorkItem(this.ThreadedInitializeLog, connection);
@@ -115,7 +115,12 @@ namespace BraleRio.Compressors {
         }
 
         private void ThreadedInitializeLog(object connection) {
-            this.InitializeLog((RemoteCompressorBase)connection);
+            try {
+                this.InitializeLog((RemoteCompressorBase)connection);
+            } catch (Exception e) {
+                Logging.Logging.Error("There was a problem initializing the log", e);
+                this.OperationStatus = LogRetrievalState.Aborted;
+            }
         }
 
         private void ThreadedStartRetrievingAll(object obj) {
@@ -124,7 +129,6 @@ namespace BraleRio.Compressors {
             Exception lastError = new Exception();
             try {
                 parameters = (LogThreadParameters)obj;
-                this.OperationStatus = LogRetrievalState.Downloading;
 
                 this.Retrieved = 0;
                 do {
@@ -180,7 +184,6 @@ namespace BraleRio.Compressors {
             LogThreadParameters parameters = null;
             try {
                 parameters = (LogThreadParameters)obj;
-                this.OperationStatus = LogRetrievalState.Watching;
 
                 while (this.OperationStatus == LogRetrievalState.Watching) {
                     if (parameters.Index != this.NextIndex) {
@@ -224,6 +227,9 @@ namespace BraleRio.Compressors {
             // MaxEntries + 1. With MaxEntries 99 and NextIndex 0 going newest-first, this gives 99.
             parameters.Index = oldestFirst && !this.HasRolledOver ? (ushort)0 : this.StepIndex(this.NextIndex, oldestFirst ? 1 : -1);
             this.worker = new Thread(this.ThreadedStartRetrievingAll);
+            // The state is set before the worker starts, so a second start or a Stop that follows
+            // at once sees it.
+            this.OperationStatus = LogRetrievalState.Downloading;
             this.worker.Start(parameters);
         }
 
@@ -236,6 +242,7 @@ namespace BraleRio.Compressors {
             // The watch starts startOffset entries before NextIndex, wrapped modulo MaxEntries + 1.
             LogThreadParameters parameters = new LogThreadParameters(connection, this.StepIndex(this.NextIndex, -startOffset));
             this.worker = new Thread(this.ThreadedStartWatching);
+            this.OperationStatus = LogRetrievalState.Watching;
             this.worker.Start(parameters);
         }
 

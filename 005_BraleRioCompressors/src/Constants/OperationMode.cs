@@ -4,7 +4,7 @@ namespace BraleRio.Compressors.Constants
     {
         Standby     = 0,
         Levitate    = 0b00000001,
-        Drive       = 0b100000010,
+        Drive       = 0b00000010,
         /// <summary>
         /// Calibrate is 3, so its value also carries the Levitate bit.
         /// </summary>
