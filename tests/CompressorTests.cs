@@ -121,6 +121,7 @@ namespace Tests
                 Assert.Equal(expected, model.GetRegisterByAddress(address).Value);
             }
             Assert.Equal((ushort)2, model.Identification.BearingMap.Value);
+            Assert.Equal((ushort)5, control.FaultLimit_SinglePhaseOverCurrentCount.Value);
 
             // A count whose scaled word lands a hair under a whole number reads as that number.
             model.GetRegisterByAddress(0xA357).Value = 0x2000;
