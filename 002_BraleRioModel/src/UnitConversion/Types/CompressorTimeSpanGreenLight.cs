@@ -88,7 +88,6 @@ namespace BraleRio.Model.UnitConversion.Types
 			get
 			{
 				int value = 0;
-				int decHours;
 				if (null != this.HoursLow && this.HoursLow.hasValue)
 					value += this.HoursLow.Value;
 
@@ -99,8 +98,6 @@ namespace BraleRio.Model.UnitConversion.Types
 					return String.Empty;
 				}
 				value = MathB.sumRegisters(value, 0);
-				decHours = value;
-				decHours = MathB.sumRegisters(decHours, 0);
 
 				// The mask applies to the hour count only; with mask 0 the value becomes 0 and
 				// only DisplayHoursOnly reaches the branch below.
@@ -113,10 +110,8 @@ namespace BraleRio.Model.UnitConversion.Types
 					{
 						value = value * 3600 + this.SecondsInHour.Value;
 						// Worked example: 2 hours plus 1800 seconds gives value 9000, so value2 =
-						// 2.5 and decHours = 1800.
+						// 2.5.
 						value2 = value / 3600f;
-						int remainder = (int)((value2 - (int)value2) * 3600f);
-						decHours = remainder;
 					}
 
 					// This hack is to display hours in the format 0-999.xx.

@@ -91,12 +91,8 @@ namespace BraleRio.Model.UnitConversion.Types
 		{
 			get
 			{
-				// A BMC_Info event shows Word2, and so edits it, as every other event does.
-				return this.EventType switch
-				{
-					LoggedEventType.BMC_Info => this.word2,
-					_ => this.word2,
-				};
+				// Every event, BMC_Info too, shows Word2, and so edits it.
+				return this.word2;
 			}
 		}
 
