@@ -17,7 +17,7 @@ namespace Communication.Modbus
         /// Private lock object guarding every access to serialPort, so property reads and writes
         /// from several threads don't interleave.
         /// </summary>
-        private object theObject = new object();
+        private object serialPortLock = new object();
         #endregion
 
         #region Constants
@@ -69,7 +69,7 @@ namespace Communication.Modbus
             get
             {
                 bool isConnected;
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     isConnected = serialPort.IsOpen;
                 }
@@ -89,7 +89,7 @@ namespace Communication.Modbus
             get
             {
                 bool isDisconnected;
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     isDisconnected = !IsConnected;
                 }
@@ -119,7 +119,7 @@ namespace Communication.Modbus
             get
             {
                 int readTimeout;
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     readTimeout = serialPort.ReadTimeout;
                 }
@@ -127,7 +127,7 @@ namespace Communication.Modbus
             }
             set
             {
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     serialPort.ReadTimeout = value;
                 }
@@ -139,7 +139,7 @@ namespace Communication.Modbus
         /// </summary>
         public override void Open()
         {
-            lock (theObject)
+            lock (serialPortLock)
             {
                 try
                 {
@@ -157,7 +157,7 @@ namespace Communication.Modbus
         /// </summary>
         public override void Close()
         {
-            lock (theObject)
+            lock (serialPortLock)
             {
                 serialPort.Close();
             }
@@ -171,7 +171,7 @@ namespace Communication.Modbus
         {
             byte[] reply = new byte[MessageBase.MAX_OFFSET];
             int length;
-            lock (theObject)
+            lock (serialPortLock)
             {
                 try
                 {
@@ -241,7 +241,7 @@ namespace Communication.Modbus
             get
             {
                 string portName;
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     portName = serialPort.PortName;
                 }
@@ -250,7 +250,7 @@ namespace Communication.Modbus
             // SerialPort refuses a new name while the port is open, so set this before opening.
             set
             {
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     serialPort.PortName = value;
                 }
@@ -265,7 +265,7 @@ namespace Communication.Modbus
             get
             {
                 int baudRate;
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     baudRate = serialPort.BaudRate;
                 }
@@ -274,7 +274,7 @@ namespace Communication.Modbus
             // SerialPort rejects a value of zero or less by throwing.
             set
             {
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     serialPort.BaudRate = value;
                 }
@@ -289,7 +289,7 @@ namespace Communication.Modbus
             get
             {
                 Parity parity;
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     parity = serialPort.Parity;
                 }
@@ -297,7 +297,7 @@ namespace Communication.Modbus
             }
             set
             {
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     serialPort.Parity = value;
                 }
@@ -312,7 +312,7 @@ namespace Communication.Modbus
             get
             {
                 StopBits stopBits;
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     stopBits = serialPort.StopBits;
                 }
@@ -320,7 +320,7 @@ namespace Communication.Modbus
             }
             set
             {
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     serialPort.StopBits = value;
                 }
@@ -337,7 +337,7 @@ namespace Communication.Modbus
             get
             {
                 byte dataBits;
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     dataBits = (byte)serialPort.DataBits;
                 }
@@ -346,7 +346,7 @@ namespace Communication.Modbus
             // SerialPort accepts only 5 to 8, so other byte values throw when assigned.
             set
             {
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     serialPort.DataBits = (int)value;
                 }
@@ -362,7 +362,7 @@ namespace Communication.Modbus
             get
             {
                 int writeTimeout;
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     writeTimeout = serialPort.WriteTimeout;
                 }
@@ -370,7 +370,7 @@ namespace Communication.Modbus
             }
             set
             {
-                lock (theObject)
+                lock (serialPortLock)
                 {
                     serialPort.WriteTimeout = value;
                 }
