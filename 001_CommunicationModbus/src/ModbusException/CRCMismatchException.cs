@@ -13,7 +13,7 @@ namespace Communication.Modbus.ModbusException
         /// Both values are set by the constructor.
         /// </summary>
         private ushort _expectedCRC;
-        private ushort _recivedCRC;
+        private ushort _receivedCRC;
 
         #endregion Variables
 
@@ -56,8 +56,8 @@ namespace Communication.Modbus.ModbusException
         /// </summary>
         public ushort ReturnedCRC
         {
-            get { return _recivedCRC; }
-            protected set { _recivedCRC = value; }
+            get { return _receivedCRC; }
+            protected set { _receivedCRC = value; }
         }
         #endregion Properties
     }
