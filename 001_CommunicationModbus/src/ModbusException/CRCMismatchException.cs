@@ -5,7 +5,7 @@ namespace Communication.Modbus.ModbusException
     /// doesn't equal the expected value. This denotes a transmission error has
     /// occurred.
     /// </summary>
-    public class CRCMismatchException : global::Communication.Modbus.ModbusException.ModbusException
+    public class CRCMismatchException : ModbusException
     {
         #region Variables
 

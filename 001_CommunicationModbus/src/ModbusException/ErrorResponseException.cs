@@ -9,7 +9,7 @@ namespace Communication.Modbus.ModbusException
     /// This exception indicates an error response was returned from the Modbus
     /// Server, which we do not otherwise have an exception type for currently.
     /// </remarks>
-    public class ErrorResponseException : global::Communication.Modbus.ModbusException.ModbusException
+    public class ErrorResponseException : ModbusException
     {
         #region Members
 

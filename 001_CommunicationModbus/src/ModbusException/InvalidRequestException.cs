@@ -6,7 +6,7 @@ namespace Communication.Modbus.ModbusException
     /// invalid arguments. This tends to occur when requesting a bulk read or write operation
     /// that requests more data than that Modbus allows.
     /// </summary>
-    public class InvalidRequestException : global::Communication.Modbus.ModbusException.ModbusException
+    public class InvalidRequestException : ModbusException
     {
         #region Variables
 

@@ -7,7 +7,7 @@ namespace Communication.Modbus.ModbusException
     /// call to <see cref="ModbusConnectionBase.PresetMultipleRegisters"/>, but it is a
     /// valid message.
     /// </summary>
-    public class InvalidResponseException : global::Communication.Modbus.ModbusException.ModbusException
+    public class InvalidResponseException : ModbusException
     {
         // Variables 
 

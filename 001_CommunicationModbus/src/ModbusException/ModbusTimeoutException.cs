@@ -6,7 +6,7 @@ namespace Communication.Modbus.ModbusException
     /// <summary>
     /// Thrown when a Modbus device did not answer a request in time.
     /// </summary>
-    public class ModbusTimeoutException : global::Communication.Modbus.ModbusException.ModbusException
+    public class ModbusTimeoutException : ModbusException
     {
         #region Constructors
         public ModbusTimeoutException(Exception innerException)

@@ -5,7 +5,7 @@ namespace Communication.Modbus.ModbusException
     /// <summary>
     /// Thrown when an request is made of a Modbus network while disconnected.
     /// </summary>
-    public class NoConnectionException : global::Communication.Modbus.ModbusException.ModbusException
+    public class NoConnectionException : ModbusException
     {
         #region Constructors
         public NoConnectionException()
