@@ -56,13 +56,7 @@ namespace Communication.Modbus.Messages
           {
             // Reads the last two bytes little-endian, as the Modbus RTU CRC is sent low byte
             // first; a frame ending 0x12 0x34 gives 0x3412.
-            UInt16 theReturnedCRC = 0;
-            int numCRCBytes = 2;
-            byte[] theRawMessage = this.RawMessage;
-            UInt16 length = (UInt16)theRawMessage.Length;
-            theReturnedCRC = BitConverter.ToUInt16(theRawMessage, length - numCRCBytes);
-
-            return theReturnedCRC;
+            return BitConverter.ToUInt16(RawMessage, RawMessage.Length - SIZE_CRC);
           }
         }
         /// <summary>
