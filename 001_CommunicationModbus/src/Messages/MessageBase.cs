@@ -70,11 +70,10 @@ namespace Communication.Modbus.Messages
               // one.
               ModbusFunction theModbusFunction = ModbusFunction.END;
 
-              byte[] theRawMessage = this.RawMessage;
               // Guards the index; RawMessage's own setter already requires 2 bytes or more.
-              if (theRawMessage.Length > (int)MessageBase.OFFSET_FUNCTIONCODE)
+              if (RawMessage.Length > MessageBase.OFFSET_FUNCTIONCODE)
               {
-                theModbusFunction = (ModbusFunction)theRawMessage[MessageBase.OFFSET_FUNCTIONCODE];
+                theModbusFunction = (ModbusFunction)RawMessage[MessageBase.OFFSET_FUNCTIONCODE];
               }
               return theModbusFunction;
             }
