@@ -348,7 +348,7 @@ namespace Communication.Modbus
             {
                 lock (serialPortLock)
                 {
-                    serialPort.DataBits = (int)value;
+                    serialPort.DataBits = value;
                 }
             }
         }
