@@ -15,7 +15,7 @@
       /// </summary>
       public const int DATA_SIZE = 7;
       /// <summary>
-      /// Holds a resource key rather than a format string; no member shown uses it.
+      /// Holds a resource key rather than a format string; no member uses it.
       /// </summary>
       protected const string FORMAT_TOSTRING = "ModbusClient_ToStringFormat";
       #endregion
