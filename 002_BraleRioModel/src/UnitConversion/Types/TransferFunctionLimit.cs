@@ -2,10 +2,10 @@ using System;
 
 namespace BraleRio.Model.UnitConversion.Types
 {
-    public class TrasnferFunctionLimit : CompressorVariable<float>
+    public class TransferFunctionLimit : CompressorVariable<float>
     {
 
-        public TrasnferFunctionLimit()
+        public TransferFunctionLimit()
         {
         }
 
