@@ -89,27 +89,27 @@ namespace BraleRio.Model.UnitConversion.Types {
             get
             {
                 float current = 0;
-                float mValue = 0;
+                float currentIq = 0;
                 float voltage = 0;
-                float v = 0;
+                float voltageVq = 0;
                 float power = 0;
-                double num2 = 0;
+                double currentAngle = 0;
                 double gamma = 0;
                 // All four raw values go through the same DAC conversion, and then current or
                 // voltage scaling, so the two ratios compare like units.
                 current = UnitConversionSystemBase.ConvertToFloat_DAC(Source.Value) * CurrentScaling.Value;
-                mValue = UnitConversionSystemBase.ConvertToFloat_DAC(MotorCurrentIq.Value) * CurrentScaling.Value;
+                currentIq = UnitConversionSystemBase.ConvertToFloat_DAC(MotorCurrentIq.Value) * CurrentScaling.Value;
                 voltage = UnitConversionSystemBase.ConvertToFloat_DAC(MotorVoltageVd.Value) * VoltageScaling.Value;
-                v = UnitConversionSystemBase.ConvertToFloat_DAC(MotorVoltageVq.Value) * VoltageScaling.Value;
+                voltageVq = UnitConversionSystemBase.ConvertToFloat_DAC(MotorVoltageVq.Value) * VoltageScaling.Value;
                 // A zero Vd or zero Source current would divide by zero in the ratios, so the
                 // result stays 0 in that case.
                 if((voltage != 0) && (current != 0))
                 {
-                    num2 = Math.Atan((double)(mValue / current));
-                    gamma = Math.Atan((double)(v / voltage));
+                    currentAngle = Math.Atan((double)(currentIq / current));
+                    gamma = Math.Atan((double)(voltageVq / voltage));
                     // Cosine of the voltage angle minus the current angle. For example, equal
                     // angles give 1 and a 60 degree gap gives 0.5.
-                    power = (float)Math.Cos((double)(gamma - num2));
+                    power = (float)Math.Cos((double)(gamma - currentAngle));
                 }
                 return power;
             }
