@@ -120,21 +120,21 @@ namespace BraleRio.Model.UnitConversion.Types
 					{
 						eventType |= this.subType.Value;
 					}
-					EventDescription.LoggedEventType lem = (LoggedEventType)eventType;
+					EventDescription.LoggedEventType loggedEventType = (LoggedEventType)eventType;
 
 					// This switch works on the combined code, and several codes such as 0x0100
 					// have no enum member, so the resource lookup uses the number as its name.
 					return eventType switch
 					{
-						0x0100 or 0x0200 or 0x0300 => String.Format(this._resourceManager.GetString(lem.ToString()), this.Word2.Value, EventDescription.TranslateModeEvent(this.modes, this.Word3.Value)),
-						0x0400 or 0x0401 => String.Format(this._resourceManager.GetString(lem.ToString()), (Diagnostics.VFD_Version)(this.Word2.Value << 4 | this.Word3.Value) ),
-						0x0C00 => String.Format(this._resourceManager.GetString(lem.ToString()), this.Word2.Value, EventDescription.TranslateModeEvent("0,24104,24124,24406,24414,24419,24432,24437,24747,24803,24805,24807,24871,24873,24875,24877,24879,24881,24885,24886,24887,24888", this.Word3.Value)),
-						0x1000 => String.Format(this._resourceManager.GetString(lem.ToString())),
-						0x1100 => String.Format(this._resourceManager.GetString(lem.ToString()), this.Word2.Value, this.Word3.Value),
+						0x0100 or 0x0200 or 0x0300 => String.Format(this._resourceManager.GetString(loggedEventType.ToString()), this.Word2.Value, EventDescription.TranslateModeEvent(this.modes, this.Word3.Value)),
+						0x0400 or 0x0401 => String.Format(this._resourceManager.GetString(loggedEventType.ToString()), (Diagnostics.VFD_Version)(this.Word2.Value << 4 | this.Word3.Value) ),
+						0x0C00 => String.Format(this._resourceManager.GetString(loggedEventType.ToString()), this.Word2.Value, EventDescription.TranslateModeEvent("0,24104,24124,24406,24414,24419,24432,24437,24747,24803,24805,24807,24871,24873,24875,24877,24879,24881,24885,24886,24887,24888", this.Word3.Value)),
+						0x1000 => String.Format(this._resourceManager.GetString(loggedEventType.ToString())),
+						0x1100 => String.Format(this._resourceManager.GetString(loggedEventType.ToString()), this.Word2.Value, this.Word3.Value),
 						0x2000 or 0x3000 => Language.ABO.Strings.BMC_Error_Cleared,
-						0x0001 or 0x0002 => String.Format(this._resourceManager.GetString(lem.ToString())), // THIS ACTUALLY IS THE STRING: 0x001
-						0x0003 => String.Format(this._resourceManager.GetString(lem.ToString()), EventDescription.TranslateModeEvent(this.modes, this.Word2.Value)),
-						0x1001 => String.Format(this._resourceManager.GetString(lem.ToString()), this.Word2.Value),
+						0x0001 or 0x0002 => String.Format(this._resourceManager.GetString(loggedEventType.ToString())), // THIS ACTUALLY IS THE STRING: 0x001
+						0x0003 => String.Format(this._resourceManager.GetString(loggedEventType.ToString()), EventDescription.TranslateModeEvent(this.modes, this.Word2.Value)),
+						0x1001 => String.Format(this._resourceManager.GetString(loggedEventType.ToString()), this.Word2.Value),
 						_ => $"Unknown Event: {this.Type.Value:X2} {this.subType.Value}, Literal {eventType} {this.Word2.Value:X4}"
 					};
 				}
