@@ -29,15 +29,15 @@ namespace BraleRio.Model.UnitConversion.Types
 
 
                 // Edits are clamped to the range 20 to 1700 before the inverse is taken.
-                var increase = temp > 1700;
-                if (increase == true)
+                var outOfRange = temp > 1700;
+                if (outOfRange == true)
                 {
                     temp = 1700;
                 }
                 else
                 {
-                    increase = temp < 20;
-                    if (increase == true)
+                    outOfRange = temp < 20;
+                    if (outOfRange == true)
                     {
                         temp = 20;
                     }
