@@ -102,40 +102,40 @@ namespace BraleRio.Model.UnitConversion.Types
 				// The mask applies to the hour count only; with mask 0 the value becomes 0 and
 				// only DisplayHoursOnly reaches the branch below.
 				value = MathB.sumRegisters(value & Mask, 0x0);
-				float value2 = value;
-				if (0 != value2 || true == this.DisplayHoursOnly)
+				float decimalHours = value;
+				if (0 != decimalHours || true == this.DisplayHoursOnly)
 				{
 					// The hours is required for a valid calculation.
 					if (null != this.SecondsInHour && this.SecondsInHour.hasValue)
 					{
 						value = value * 3600 + this.SecondsInHour.Value;
-						// Worked example: 2 hours plus 1800 seconds gives value 9000, so value2 =
+						// Worked example: 2 hours plus 1800 seconds gives value 9000, so decimalHours =
 						// 2.5.
-						value2 = value / 3600f;
+						decimalHours = value / 3600f;
 					}
 
 					// This hack is to display hours in the format 0-999.xx.
 					// Since this is a geeneric class, we do not want to hardcode the 13 registers as we do not support an 'unmasked time span' register pair per-supplement.
 					if (0 != this.Mask)
-						value2 = value2 % 1000;
+						decimalHours = decimalHours % 1000;
 
-					value2 = value2 * this.Scale;
+					decimalHours = decimalHours * this.Scale;
 
 					{
 
 						if (true == this.HideDecimalHour)
 						{
-							value2 = (float)Math.Round(value2, 0);
+							decimalHours = (float)Math.Round(decimalHours, 0);
 						}
 						else
 						{
 							// Without HideDecimalHour the scaled hours keep 3 decimal places.
-							value2 = (float)Math.Round(value2, 3);
+							decimalHours = (float)Math.Round(decimalHours, 3);
 						}
 					}
 
 
-					return value2;
+					return decimalHours;
 				}
 
 				return "";
