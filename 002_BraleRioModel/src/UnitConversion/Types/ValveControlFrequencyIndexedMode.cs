@@ -9,31 +9,31 @@ namespace BraleRio.Model.UnitConversion.Types
 		{
 			get
 			{
-				ushort num = 0;
+				ushort index = 0;
 				// Scans every entry; a raw value not in the map reads as 0.
 				foreach (KeyValuePair<ushort, ushort> keyValuePair in frequencyMap)
 				{
 					if (keyValuePair.Value == Source.Value)
 					{
-						num = (ushort)(keyValuePair.Key + base.IndexOffset);
+						index = (ushort)(keyValuePair.Key + base.IndexOffset);
 					}
 				}
-				return num;
+				return index;
 			}
 			set
 			{
 				// Subtracts IndexOffset to undo the offset the getter adds.
 				ushort index = (ushort)((int)Convert.ToUInt16(value) - base.IndexOffset);
-				ushort num = Source.Value;
+				ushort registerValue = Source.Value;
 				ushort mapped;
 				// An index missing from the map leaves the register unchanged but still marks it
 				// as edited.
 				if (frequencyMap.TryGetValue(index, out mapped))
 				{
-					num = mapped;
+					registerValue = mapped;
 				}
 				Source.Editing = true;
-				Source.Value = num;
+				Source.Value = registerValue;
 				this.OnUserRegisterUpdate(Source);
 			}
 		}
