@@ -10,25 +10,25 @@ namespace BraleRio.Model.UnitConversion.Types
         {
             get
             {
-                Int16 num = 0;
+                Int16 steps = 0;
                 float hz = 0;
                 Object ret = null;
                 // The raw register is read as signed, so negative steps are possible at 3.052 Hz
                 // per count.
-                num = UnitConversionSystemBase.ConvertToShort(Source.Value);
-                hz = num * 3.052f;
+                steps = UnitConversionSystemBase.ConvertToShort(Source.Value);
+                hz = steps * 3.052f;
                 ret = hz;
                 return ret;
             }
             set
             {
-                float v = 0;
-                Int16 num = 0;
-                v = (float)value;
+                float hz = 0;
+                Int16 steps = 0;
+                hz = (float)value;
                 // Truncates toward zero. For example, 10 Hz stores 3 counts, which reads back as
                 // 9.156 Hz.
-                num = (Int16)(v / 3.052f);
-                Source.Value = (UInt16)num;
+                steps = (Int16)(hz / 3.052f);
+                Source.Value = (UInt16)steps;
                 this.OnUserRegisterUpdate(Source);
             }
         }
