@@ -8,25 +8,25 @@ namespace BraleRio.Model.UnitConversion.Types {
         {
             get
             {
-                float num = 0;
+                float damping = 0;
                 object ret = null;
                 // The factor is recomputed on every access, so a change to Scale takes effect at
                 // once.
                 UpdateFactor();
                 // raw * factor / 4096 * 2. With Scale 1 the factor is 0.125, so raw 4096 gives
                 // 0.25.
-                num = (Source.Value * _factor) / 4096 * 2;
-                ret = num;
+                damping = (Source.Value * _factor) / 4096 * 2;
+                ret = damping;
                 return ret;
             }
             set
             {
-                float v = 0;
+                float raw = 0;
                 Source.Editing = true;
                 UpdateFactor();
                 // Inverse of the getter, truncated to a ushort.
-                v = (float)value / 2 * 4096 / _factor;
-                Source.Value = (ushort)v;
+                raw = (float)value / 2 * 4096 / _factor;
+                Source.Value = (ushort)raw;
                 this.OnUserRegisterUpdate(Source);
             }
         }
