@@ -41,12 +41,12 @@ namespace BraleRio.Model.UnitConversion.Types
 		public override string ToString()
 		{
 			// ushort.MaxValue shows as 0; any other value shows as Value + 1.
-			object obj = (ushort)(((!ushort.MaxValue.Equals(Value)) ? 0 : 1) != 0 ? 0 : (Convert.ToInt32(Value) + 1));
-			ushort[] array = new ushort[1]
+			object position = (ushort)(((!ushort.MaxValue.Equals(Value)) ? 0 : 1) != 0 ? 0 : (Convert.ToInt32(Value) + 1));
+			ushort[] content = new ushort[1]
 			{
 				Source.Value
 			};
-			return ValueToString(obj, array);
+			return ValueToString(position, content);
 		}
 
 		/// <summary>
