@@ -86,7 +86,7 @@ namespace BraleRio.Model
 	}
 
 	[System.Flags]
-	public enum Controlmode
+	public enum ControlMode
 	{
 		IGV = 0x0001,
 	}

@@ -37,7 +37,7 @@ namespace BraleRio.Model.UnitConversion.Types
                 // Negative openings are clamped to zero only when the IGV control-mode bit is set
                 // and the access level is 4 or below. Higher access levels pass negative values
                 // through unchanged.
-                if (((CompressorControlMode.Value & (int)Controlmode.IGV) == (int)Controlmode.IGV) &&
+                if (((CompressorControlMode.Value & (int)ControlMode.IGV) == (int)ControlMode.IGV) &&
                     (AccessLevel.Value <= 4))
                 {
                     if (temp < 0)
