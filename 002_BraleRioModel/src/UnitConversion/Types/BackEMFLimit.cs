@@ -10,11 +10,9 @@ namespace BraleRio.Model.UnitConversion.Types {
         {
             get
             {
-                object result = null;
                 // sqrt(raw / 4) * Scale / 1000. For example, raw 400 with Scale 1000 gives
                 // sqrt(100) * 1 = 10.
-                result = (float)(Math.Sqrt((double)Source.Value / 2 / 2) * (Scale / 1000));
-                return result;
+                return (float)(Math.Sqrt((double)Source.Value / 2 / 2) * (Scale / 1000));
             }
             set
             {
@@ -29,12 +27,10 @@ namespace BraleRio.Model.UnitConversion.Types {
         public override Boolean Step(Int32 scale)
         {
             float _value = 0;
-            Boolean ret = false;
             // Each step unit moves the value by 10 engineering units.
             _value = (float)Value + 10 * scale;
             Value = _value;
-            ret = true;
-            return ret;
+            return true;
         }
     }
 }

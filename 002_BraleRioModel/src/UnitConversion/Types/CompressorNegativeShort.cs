@@ -14,14 +14,12 @@ namespace BraleRio.Model.UnitConversion.Types
                 Int32 _int = 0;
                 Int16 _short = 0;
                 Int32 _intReturn = 0;
-                Object ret = null;
                 // Only the low 16 bits count, read as signed and then negated. For example, 0xFFFF
                 // reads as -1 and returns 1.
                 _int = (Int32)base.Value;
                 _short = (Int16)_int;
                 _intReturn = -_short;
-                ret = _intReturn;
-                return ret;
+                return _intReturn;
             }
             set
             {

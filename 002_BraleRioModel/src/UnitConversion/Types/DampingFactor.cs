@@ -9,15 +9,13 @@ namespace BraleRio.Model.UnitConversion.Types {
             get
             {
                 float damping = 0;
-                object ret = null;
                 // The factor is recomputed on every access, so a change to Scale takes effect at
                 // once.
                 UpdateFactor();
                 // raw * factor / 4096 * 2. With Scale 1 the factor is 0.125, so raw 4096 gives
                 // 0.25.
                 damping = (Source.Value * _factor) / 4096 * 2;
-                ret = damping;
-                return ret;
+                return damping;
             }
             set
             {

@@ -9,8 +9,7 @@ namespace BraleRio.Model.UnitConversion.Types
 			{
 				// Example: raw 950 gives (950 - 700) / 125 = 2; remainders are dropped.
 				ushort index = (ushort)((Source.Value - 700) / 125);
-				object result = index;
-				return result;
+				return index;
 			}
 			set
 			{

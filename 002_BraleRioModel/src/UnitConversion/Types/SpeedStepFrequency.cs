@@ -12,13 +12,11 @@ namespace BraleRio.Model.UnitConversion.Types
             {
                 Int16 steps = 0;
                 float hz = 0;
-                Object ret = null;
                 // The raw register is read as signed, so negative steps are possible at 3.052 Hz
                 // per count.
                 steps = UnitConversionSystemBase.ConvertToShort(Source.Value);
                 hz = steps * 3.052f;
-                ret = hz;
-                return ret;
+                return hz;
             }
             set
             {

@@ -15,8 +15,7 @@ namespace BraleRio.Model.UnitConversion.Types
             get
             {
                 // The limit is (32767 - raw) * 7. For example, a raw value of 32667 gives 700.
-                var test = (32767 - Source.Value) * 7;
-                return test;
+                return (32767 - Source.Value) * 7;
             }
             
             set
