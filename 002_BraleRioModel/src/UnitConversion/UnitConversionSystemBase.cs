@@ -16,7 +16,7 @@ namespace BraleRio.Model.UnitConversion
 		/// </summary>
 		public static float ConvertToFloat_DAC(ushort value)
 		{
-			return (float)(short)value;
+			return (short)value;
 		}
 
 		public static short ConvertToShort(ushort value)

@@ -57,7 +57,7 @@ namespace BraleRio.Model.UnitConversion.Types
 				if (!this.ActualSpeed.hasValue || !this.EmfCoefficient.hasValue)
 					return null;
 
-				return CalculateBackEMF((uint)this.ActualSpeed.Value, (uint)this.EmfCoefficient.Value);
+				return CalculateBackEMF(this.ActualSpeed.Value, this.EmfCoefficient.Value);
 			}
 			set
 			{

@@ -19,7 +19,7 @@ namespace BraleRio.Model.UnitConversion.Types {
                 Source.Editing = true;
                 // Inverse of the getter: 4 * (value / (Scale / 1000))^2, and the cast truncates
                 // toward zero.
-                Source.Value = (ushort)(Math.Pow((double)((float)value / (Scale / 1000)), 2) * 2 * 2);
+                Source.Value = (ushort)(Math.Pow((float)value / (Scale / 1000), 2) * 2 * 2);
                 this.OnUserRegisterUpdate(Source);
             }
         }

@@ -105,11 +105,11 @@ namespace BraleRio.Model.UnitConversion.Types {
                 // result stays 0 in that case.
                 if((voltage != 0) && (current != 0))
                 {
-                    currentAngle = Math.Atan((double)(currentIq / current));
-                    gamma = Math.Atan((double)(voltageVq / voltage));
+                    currentAngle = Math.Atan(currentIq / current);
+                    gamma = Math.Atan(voltageVq / voltage);
                     // Cosine of the voltage angle minus the current angle. For example, equal
                     // angles give 1 and a 60 degree gap gives 0.5.
-                    power = (float)Math.Cos((double)(gamma - currentAngle));
+                    power = (float)Math.Cos(gamma - currentAngle);
                 }
                 return power;
             }

@@ -33,7 +33,7 @@ namespace BraleRio.Model.UnitConversion.Types
 			{
 				if (this.register.hasValue)
 				{
-					unmasked_value = (ushort)((ushort)this.register.Value & ~this.mask);
+					unmasked_value = (ushort)(this.register.Value & ~this.mask);
 
 					// With mask 0x0006, value 0x0004 gives false and 0x0006 gives true.
 					return (ushort)(register.Value & mask) == mask;
@@ -49,7 +49,7 @@ namespace BraleRio.Model.UnitConversion.Types
 					if (this.RetainUnmaskedValues)
 					{
 						// This code is used on Bit Mapped registers (Chiller Model for instance).
-						unmasked_value = (ushort)((ushort)this.register.Value & ~this.mask);
+						unmasked_value = (ushort)(this.register.Value & ~this.mask);
 
 						// A true value sets the mask bits and a false value clears them; the other
 						// bits are kept.

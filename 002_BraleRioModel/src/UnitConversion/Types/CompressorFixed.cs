@@ -15,7 +15,7 @@ namespace BraleRio.Model.UnitConversion.Types
 			{
 				if (this.register.hasValue)
 				{
-					return (float)((this.register.Value) * this.Scale);
+					return this.register.Value * this.Scale;
 				}
 
 				// Gives -1 before the first read, so it cannot be told apart from a real value of

@@ -21,7 +21,7 @@ namespace BraleRio.Model.UnitConversion.Types
 
 				short unsignedToSignedNumber = (short)(this.Lower.hasValue ? this.Lower.Value : 0);
 
-				int returnFactoryDefault = (int)((uint)(this.Upper.hasValue ? this.Upper.Value : 0));
+				int returnFactoryDefault = this.Upper.hasValue ? this.Upper.Value : 0;
 				// When the only bit set in the low byte of Upper is bit 0, the value is reported
 				// as a factory default and returned as null.
 				if (((returnFactoryDefault & 0xfe) == 0 ) && ((returnFactoryDefault & 0x01) > 0))
@@ -30,7 +30,7 @@ namespace BraleRio.Model.UnitConversion.Types
 				}
 
 				// Worked example: Lower 8192 with scale 1 gives 2.0.
-				return (float)(this.Scale * ((float)unsignedToSignedNumber / (float)4096.0));
+				return this.Scale * (unsignedToSignedNumber / 4096f);
 			}
 			set
 			{

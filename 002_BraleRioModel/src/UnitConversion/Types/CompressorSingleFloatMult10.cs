@@ -17,7 +17,7 @@ namespace BraleRio.Model.UnitConversion.Types
 			{
 				//NOTE: this is two 16-bit ints, not a single 32-bit integer
 
-				return (float)(this.Scale * (float)((int)((this.Upper.hasValue ? this.Upper.Value : 0) - 0x8000)));
+				return this.Scale * ((this.Upper.hasValue ? this.Upper.Value : 0) - 0x8000);
 			}
 			set
 			{

@@ -130,7 +130,7 @@ namespace BraleRio.Model.UnitConversion.Types
 					if (this.DisplayHoursOnly)
 						return (float)hours;
 					// Worked example: hours 1 and masked 120 give (1 + 2) / 60 = 0.05.
-					time = (((float)hours) + ((float)masked_other / 60f)) / 60f;
+					time = (hours + masked_other / 60f) / 60f;
 				}
 				else if (null != this.TotalSeconds && this.TotalSeconds.hasValue)
 				{
@@ -139,13 +139,13 @@ namespace BraleRio.Model.UnitConversion.Types
 					masked_other = MathB.sumRegisters(masked_other, 0);
 					// A TotalSeconds register counts seconds, so one count times Scale is the
 					// value.
-					return (float)masked_other * this.Scale;
+					return masked_other * this.Scale;
 				}
 				else
 					return String.Empty;
 
 				// The (TotalSeconds / 3600) * 100 represents the percent of alloted time that this timespan represents.
-				time = ((float)time / 3600f) * 100;
+				time = (time / 3600f) * 100;
 
 
 				// Applied after the percent step, so 1800 seconds with scale 1 gives 50.

@@ -49,7 +49,7 @@ namespace BraleRio.Model.UnitConversion.Types
 		/// When HoursHigh is null this reads SecondsInHour.Address and throws if that register is
 		/// also null.
 		/// </summary>
-		public override ushort Address { get { return (ushort)(this.AnyRegister == this.HoursHigh ? this.HoursHigh.Address : this.SecondsInHour.Address); } }
+		public override ushort Address { get { return this.AnyRegister == this.HoursHigh ? this.HoursHigh.Address : this.SecondsInHour.Address; } }
 
 		public override string AddressString
 		{
@@ -158,7 +158,7 @@ namespace BraleRio.Model.UnitConversion.Types
 
 						// Worked example: input 2 with scale 1 gives total 7200, so SecondsInHour
 						// = 0 and HoursLow = 2.
-						int total = (int)(((float)uintValue / this.Scale) * 3600.0f);
+						int total = (int)((uintValue / this.Scale) * 3600.0f);
 						uint s = (uint)(total % 3600);
 
 						this.SecondsInHour.Value = (ushort)(s);

@@ -71,7 +71,7 @@ namespace BraleRio.Model.UnitConversion.Types
 			{
 				int eventType = 0;
 				if (null != this.type && this.type.hasValue)
-					eventType = ((int)this.type.Value) << 8;
+					eventType = this.type.Value << 8;
 				if (null != this.subType && this.subType.hasValue)
 					eventType |= this.subType.Value;
 
@@ -115,7 +115,7 @@ namespace BraleRio.Model.UnitConversion.Types
 				// Both type registers must have been read; until then the value shows as "--".
 				if (this.type.hasValue && this.subType.hasValue)
 				{
-					int eventType = ((int)this.type.Value) << 8;
+					int eventType = this.type.Value << 8;
 					if (this.subType.hasValue)
 					{
 						eventType |= this.subType.Value;

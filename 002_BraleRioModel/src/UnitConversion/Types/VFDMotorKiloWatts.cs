@@ -18,7 +18,7 @@ namespace BraleRio.Model.UnitConversion.Types
 		{
 			get
 			{
-				uint value = (uint)(this.Lower.hasValue ? (uint)this.Lower.Value : 0);
+				uint value = this.Lower.hasValue ? (uint)this.Lower.Value : 0;
 				// The signed value is taken from the raw word, so the result can be negative
 				// power.
 				int signedValue = MathB.Unsigned2Signed((int)value);

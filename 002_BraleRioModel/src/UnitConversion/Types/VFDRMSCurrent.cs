@@ -13,7 +13,7 @@ namespace BraleRio.Model.UnitConversion.Types
 		{
 			get
 			{
-				uint value = (uint)(this.Lower.hasValue ? (uint)this.Lower.Value : 0);
+				uint value = this.Lower.hasValue ? (uint)this.Lower.Value : 0;
 
 				return (uint)(this.Scale * value);
 			}

@@ -23,7 +23,7 @@ namespace BraleRio.Model.UnitConversion.Types
 			set
 			{
 				// Subtracts IndexOffset to undo the offset the getter adds.
-				ushort index = (ushort)((int)Convert.ToUInt16(value) - base.IndexOffset);
+				ushort index = (ushort)(Convert.ToUInt16(value) - base.IndexOffset);
 				ushort registerValue = Source.Value;
 				ushort mapped;
 				// An index missing from the map leaves the register unchanged but still marks it

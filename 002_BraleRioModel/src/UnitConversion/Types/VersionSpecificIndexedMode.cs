@@ -135,7 +135,7 @@ namespace BraleRio.Model.UnitConversion.Types
 
         public VersionSpecificIndexedMode()
         {
-            Mask = (ushort)0xfff;
+            Mask = 0xfff;
             PickPrimaryOnEqual = false; // this is done so you don't have to configure both
             RetainUnmaskedValues = true;
             IndexOffset = 0;
