@@ -85,15 +85,15 @@ namespace BraleRio.Model.UnitConversion.Types
 			// A substituted 0xB always passes this test, so old versions always get the old list.
 			if (coolingSplit >= 0x3)
 			{
-				getOldModes(csMode);
+				setOldModes(csMode);
 			}
 			else if (revisionValue >= 0x7)
 			{
-				getOldModes(csMode);
+				setOldModes(csMode);
 			}
 			else if (revisionValue >= 0x5)
 			{
-				getHiddenMotorOrInverterModes(csMode);
+				setHiddenMotorOrInverterModes(csMode);
 			}
 			else
 			{
@@ -101,13 +101,13 @@ namespace BraleRio.Model.UnitConversion.Types
 				switch (revisionValue)
 				{
 					case 0x4:
-						getMotorInverterModes();
+						setMotorInverterModes();
 						break;
 					case 0x3:
-						getHiddenMotorModes();
+						setHiddenMotorModes();
 						break;
 					default:
-						getNoModes();
+						setNoModes();
 						break;
 				}
 			}
@@ -135,7 +135,7 @@ namespace BraleRio.Model.UnitConversion.Types
 			return csMode;
 		}
 
-		private void getOldModes(ushort value)
+		private void setOldModes(ushort value)
 		{
 			// Positions are indices, so the Unknown placeholder keeps MotorInverter at index 3.
 			if (value == 0)
@@ -148,7 +148,7 @@ namespace BraleRio.Model.UnitConversion.Types
 			}
 		}
 
-		private void getHiddenMotorOrInverterModes(ushort value)
+		private void setHiddenMotorOrInverterModes(ushort value)
 		{
 			if (value == 0)
 			{
@@ -160,17 +160,17 @@ namespace BraleRio.Model.UnitConversion.Types
 			}
 		}
 
-		private void getMotorInverterModes()
+		private void setMotorInverterModes()
 		{
 			modes = "\\CoolingMode_None/|\\CoolingMode_Motor/|\\CoolingMode_MotorInverter/";
 		}
 
-		private void getHiddenMotorModes()
+		private void setHiddenMotorModes()
 		{
 			modes = "\\CoolingMode_None/|\\CoolingMode_Motor_or_Inverter/|\\CoolingMode_MotorInverter/";
 		}
 
-		private void getNoModes()
+		private void setNoModes()
 		{
 			modes = "\\Unknown/";
 		}
