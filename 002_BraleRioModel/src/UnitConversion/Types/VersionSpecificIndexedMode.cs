@@ -72,7 +72,6 @@ namespace BraleRio.Model.UnitConversion.Types
                 ushort major = 0;
 				ushort minor = 0;
 				ushort revision = 0;
-				Version version = null;
 
 				// Null Version or Revision registers make this getter throw.
 				major = (ushort)(Version.Value >> 8);
@@ -81,9 +80,7 @@ namespace BraleRio.Model.UnitConversion.Types
 
 				revision = Revision.Value;
 
-                version = new Version(major, minor, revision);
-
-                return version;
+                return new Version(major, minor, revision);
             }
         }
 
@@ -115,13 +112,9 @@ namespace BraleRio.Model.UnitConversion.Types
         {
             get
             {
-                Version version = null;
-
-				version = new Version(ChangeVersionMajor,
+				return new Version(ChangeVersionMajor,
 					ChangeVersionMinor,
 					ChangeVersionRevision);
-
-                return version;
             }
         }
 
