@@ -17,7 +17,7 @@ namespace BraleRio.Model.UnitConversion.Types
 		/// <summary>
 		/// Gives the text of entry number value of a comma-separated key list; a value past the list
 		/// shows as its number, and so does every value of a Modes attribute ("Key\u001B{Kind(#SubType,
-		/// LIST)}|..."), whose detail lists no file holds.
+		/// LIST)}|..."), whose detail lists this library does not hold.
 		/// </summary>
 		public static string TranslateModeEvent(string modes, ushort value)
 		{
