@@ -2,10 +2,10 @@ using System;
 
 namespace BraleRio.Model.UnitConversion.Types
 {
-    public class TrasnferFunctionLimit : CompressorVariable<float>
+    public class TransferFunctionLimit : CompressorVariable<float>
     {
 
-        public TrasnferFunctionLimit()
+        public TransferFunctionLimit()
         {
         }
 
@@ -15,8 +15,7 @@ namespace BraleRio.Model.UnitConversion.Types
             get
             {
                 // The limit is (32767 - raw) * 7. For example, a raw value of 32667 gives 700.
-                var test = (32767 - Source.Value) * 7;
-                return test;
+                return (32767 - Source.Value) * 7;
             }
             
             set
@@ -29,15 +28,15 @@ namespace BraleRio.Model.UnitConversion.Types
 
 
                 // Edits are clamped to the range 20 to 1700 before the inverse is taken.
-                var increase = temp > 1700;
-                if (increase == true)
+                var outOfRange = temp > 1700;
+                if (outOfRange == true)
                 {
                     temp = 1700;
                 }
                 else
                 {
-                    increase = temp < 20;
-                    if (increase == true)
+                    outOfRange = temp < 20;
+                    if (outOfRange == true)
                     {
                         temp = 20;
                     }
