@@ -142,10 +142,10 @@ namespace BraleRio.Remote
             ErrorResponseException response = e as ErrorResponseException;
             if (response != null)
             {
-                switch ((byte)response.ExceptionCode)
+                switch (response.ExceptionCode)
                 {
-                    case 0x0A: return RemoteConnectionState.ErrorGatewayPathUnavailable;
-                    case 0x0B: return RemoteConnectionState.ErrorTargetFailedToRespond;
+                    case ModbusExceptionCode.GatewayPathUnavailable: return RemoteConnectionState.ErrorGatewayPathUnavailable;
+                    case ModbusExceptionCode.GatewayTargetFailedToRespond: return RemoteConnectionState.ErrorTargetFailedToRespond;
                     default: return RemoteConnectionState.ErrorResponse;
                 }
             }
