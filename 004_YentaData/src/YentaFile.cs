@@ -153,7 +153,7 @@ namespace YentaData
 			return args.CompressedFileName;
 		}
 
-		protected static void CompressFile(YentaCompressionHandler onPogress, YentaCompressionEventArgs args)
+		protected static void CompressFile(YentaCompressionHandler onProgress, YentaCompressionEventArgs args)
 		{
 			byte[] buffer = new byte[65536];
 			FileStream stream = null;
@@ -169,9 +169,9 @@ namespace YentaData
 				compressionStream = new GZipStream(zippedStream, CompressionMode.Compress, true);
 				args.EventType = YentaDataStreamEventType.YentaDataStreamStart;
 				args.BytesCompressed = 0;
-				if (onPogress != null)
+				if (onProgress != null)
 				{
-					onPogress(args);
+					onProgress(args);
 				}
 				args.EventType = YentaDataStreamEventType.YentaDataStreamProgress;
 				int num = 0;
@@ -189,10 +189,10 @@ namespace YentaData
 					// Reports only when progress has grown by at least one whole step since the
 					// last report, so a large file raises about one event per percent and not one
 					// per 64 KiB read.
-					if (args.Progress - num >= 1 && onPogress != null)
+					if (args.Progress - num >= 1 && onProgress != null)
 					{
 						num = args.Progress;
-						onPogress(args);
+						onProgress(args);
 					}
 				}
 			}
@@ -380,9 +380,9 @@ namespace YentaData
 			}
 		}
 
-		protected Stream DecompressCachedFile(string serialNumber, bool enableNotificationEvents, string dataCachPath, string fileName, out string filePath)
+		protected Stream DecompressCachedFile(string serialNumber, bool enableNotificationEvents, string dataCachePath, string fileName, out string filePath)
 		{
-			filePath = YentaFile.GetCachedFileName(dataCachPath, fileName);
+			filePath = YentaFile.GetCachedFileName(dataCachePath, fileName);
 			// A name without ".gz" is opened directly with no thread and no waiting.
 			if (filePath.EndsWith(".gz", StringComparison.CurrentCultureIgnoreCase))
 			{
