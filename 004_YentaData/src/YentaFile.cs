@@ -174,24 +174,24 @@ namespace YentaData
 					onProgress(args);
 				}
 				args.EventType = YentaDataStreamEventType.YentaDataStreamProgress;
-				int num = 0;
-				int num2;
+				int lastProgress = 0;
+				int bytesRead;
 				for (;;)
 				{
-					num2 = stream.Read(buffer, 0, buffer.Length);
-					if (num2 <= 0)
+					bytesRead = stream.Read(buffer, 0, buffer.Length);
+					if (bytesRead <= 0)
 					{
 						break;
 					}
-					compressionStream.Write(buffer, 0, num2);
+					compressionStream.Write(buffer, 0, bytesRead);
 					compressionStream.Flush();
-					args.BytesCompressed += num2;
+					args.BytesCompressed += bytesRead;
 					// Reports only when progress has grown by at least one whole step since the
 					// last report, so a large file raises about one event per percent and not one
 					// per 64 KiB read.
-					if (args.Progress - num >= 1 && onProgress != null)
+					if (args.Progress - lastProgress >= 1 && onProgress != null)
 					{
-						num = args.Progress;
+						lastProgress = args.Progress;
 						onProgress(args);
 					}
 				}
@@ -330,7 +330,7 @@ namespace YentaData
 				file.Seek(0L, SeekOrigin.Begin);
 				stream = new GZipStream(file, CompressionMode.Decompress);
 				tempFile = new FileStream(decompressedFileName, FileMode.Create, FileAccess.ReadWrite, FileShare.Read);
-				int num = 0;
+				int lastProgress = 0;
 				args.BytesExtracted = 0;
 				args.EventType = YentaDataStreamEventType.YentaDataStreamExtractStart;
 				if (onProgress != null)
@@ -338,19 +338,19 @@ namespace YentaData
 					onProgress(args);
 				}
 				args.EventType = YentaDataStreamEventType.YentaDataStreamExtractProgress;
-				int num3;
-				while ((num3 = stream.Read(buffer, 0, buffer.Length)) > 0)
+				int bytesRead;
+				while ((bytesRead = stream.Read(buffer, 0, buffer.Length)) > 0)
 				{
-					tempFile.Write(buffer, 0, num3);
+					tempFile.Write(buffer, 0, bytesRead);
 					tempFile.Flush();
-					args.BytesExtracted += num3;
-					if (args.Progress - num >= 1 && args.Progress < 100)
+					args.BytesExtracted += bytesRead;
+					if (args.Progress - lastProgress >= 1 && args.Progress < 100)
 					{
 						// Reads the timestamp from the start of the buffer that was just written,
 						// so EndTime tracks roughly how far extraction has got. It is only updated
 						// while Progress is below 100.
 						args.EndTime = RegisterEventFrame.GetTimeStamp(buffer);
-						num = args.Progress;
+						lastProgress = args.Progress;
 						if (onProgress != null)
 						{
 							onProgress(args);
