@@ -89,11 +89,9 @@ namespace YentaData
 			}
 			else
 			{
-				// A new record is given the literal format version "1.0", which matches
-				// FILEFORMAT_VERSION.
 				result = new YentaData.Xml.YentaData
 				{
-					FileFormatVersion = "1.0"
+					FileFormatVersion = FILEFORMAT_VERSION
 				};
 			}
 			return result;
@@ -155,7 +153,7 @@ namespace YentaData
 
 		protected static void CompressFile(YentaCompressionHandler onProgress, YentaCompressionEventArgs args)
 		{
-			byte[] buffer = new byte[65536];
+			byte[] buffer = new byte[BUFFERSIZE_GZIP];
 			FileStream stream = null;
 			FileStream zippedStream = null;
 			GZipStream compressionStream = null;
@@ -316,7 +314,7 @@ namespace YentaData
 			FileStream file = null;
 			FileStream tempFile = null;
 			GZipStream stream = null;
-			byte[] buffer = new byte[65536];
+			byte[] buffer = new byte[BUFFERSIZE_GZIP];
 			try
 			{
 				file = new FileStream(compressedFileName, FileMode.Open, FileAccess.Read);
