@@ -65,7 +65,7 @@ namespace YentaData
     }
 
     public YentaDecompressionEventArgs()
-      : this((YentaFile) null, "")
+      : this(null, "")
     {
     }
 

@@ -445,7 +445,7 @@ namespace YentaData
 				// ended (cancelled before it started, or aborted). The stream is then opened while
 				// the worker is still writing, which is why the temp file is created with
 				// FileShare.Read.
-				while (args.EndTime < this.Identification.EventTrigger.GetStartTime(args.EndTime).AddSeconds((double)RegisterEventFrame.FrameFinalization) && args.Progress < 100 && work.IsAlive)
+				while (args.EndTime < this.Identification.EventTrigger.GetStartTime(args.EndTime).AddSeconds(RegisterEventFrame.FrameFinalization) && args.Progress < 100 && work.IsAlive)
 				{
 					Thread.Sleep(250);
 				}

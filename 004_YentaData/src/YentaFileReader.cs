@@ -132,7 +132,7 @@ namespace YentaData
 			
 			// Get the data reader classes for the read and write file
 			fileStream = (FileStream)DecompressCachedFile(SelectedCompressor.SerialNumber, true, DataCachePath, compressor.ReadFileName, out cacheFileName);
-			CurrentReadData = new ReadFrameReader((Stream)fileStream, CACHESIZE_READFRAMES);
+			CurrentReadData = new ReadFrameReader(fileStream, CACHESIZE_READFRAMES);
 			CurrentReadData.CurrentFrameChanged += ReadFrameChanged;
 			
 			// A compressor without a write file leaves the write reader null.

@@ -30,7 +30,7 @@ namespace YentaData.Types
         /// The file is opened read-only and must already exist; the stream is handed to the stream
         /// constructor.
         /// </summary>
-        public WriteFrameReader (string fileName) : this ((System.IO.Stream) new System.IO.FileStream (fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+        public WriteFrameReader (string fileName) : this (new System.IO.FileStream (fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
         {}
 
         void InitializeFrameList()
