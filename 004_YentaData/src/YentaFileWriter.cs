@@ -11,7 +11,7 @@ namespace YentaData
     /// </summary>
     public sealed class YentaFileWriter : YentaFile
     {
-        private readonly string[] _addresses;
+        private readonly string[] _columnNames;
 
         /// <summary>
         /// Name of the identification file in the cache and in the packed .yenta file.
@@ -26,7 +26,7 @@ namespace YentaData
             : base(dataCachePath)
         {
             // The write-frame columns, as Compressor.WriteWriteFrame fills them.
-            _addresses = new string[] { "TimeStamp", "WriteType", "StartAddress", "Values" };
+            _columnNames = new string[] { "TimeStamp", "WriteType", "StartAddress", "Values" };
             // Initialized while no file name is set, so a new identification is always created.
             Initialize();
             IdentificationFileName = FILENAME_IDENTIFICATION;
@@ -279,10 +279,10 @@ namespace YentaData
             if (SelectedCompressor != null)
             {
 
-                // The write file takes its headers from _addresses rather than from
+                // The write file takes its headers from _columnNames rather than from
                 // caller-supplied addresses. Its name gets a "_w.csv" suffix so it never collides
                 // with the read file named from the same serial number.
-                SelectedCompressor.InitializeWriteOutputFile(GetCachedFileName(""), SelectedCompressor.SerialNumber + "_w.csv", _addresses);
+                SelectedCompressor.InitializeWriteOutputFile(GetCachedFileName(""), SelectedCompressor.SerialNumber + "_w.csv", _columnNames);
                 if (!IsRecording)
                     CurrentRecordingTrigger = AddEvent(DateTime.Now);
             }
