@@ -234,7 +234,6 @@ namespace YentaData
             if (SelectedCompressor != null)
             {
                 List<string> headers = new List<string>();
-                ushort[] addressValues = null;
                 int nIndex = 0;
                 ushort address;
 
@@ -243,11 +242,10 @@ namespace YentaData
                 // given. For addresses 40001 and 40002 the columns are TimeStamp,40001,40002.
                 headers.Add("TimeStamp");
                 nIndex = 0;
-                addressValues = addresses;
 
-                while (nIndex < addressValues.Length)
+                while (nIndex < addresses.Length)
                 {
-                    address = addressValues[nIndex];
+                    address = addresses[nIndex];
                     headers.Add(address.ToString());
                     nIndex++;
 

@@ -301,13 +301,12 @@ namespace YentaData.Types
 
                                 Boolean eventBuffer;
                                 long resultPosition;
-                                SeekFindCSVTester seekTester;
 
                                 // 1. Disable Events
                                 eventBuffer = EventsDisabled;
                                 EventsDisabled = true;
                                 // 2. Search the uncached data
-                                SeekFindCSV(seekTester = new SeekFindCSVTester((csv1, csv2) =>
+                                SeekFindCSV(new SeekFindCSVTester((csv1, csv2) =>
                                 {
 
                                     // 3. target is after

@@ -23,12 +23,9 @@ namespace YentaData.Types
         {
             get
             {
-                var result = 0L;
-                var timestamp = this.TimeStamp;
                 // The 17-digit yyyyMMddHHmmssfff form fits in a long and orders numerically the
                 // same as the DateTime does.
-                result = long.Parse(timestamp.ToString("yyyyMMddHHmmssfff"));
-                return result;
+                return long.Parse(this.TimeStamp.ToString("yyyyMMddHHmmssfff"));
             }
         }
 
@@ -48,10 +45,7 @@ namespace YentaData.Types
         {
             // Only column 0 of the row is read. A header cell starting with "TimeStamp" gives
             // DateTime.MinValue.
-            DateTime timestamp = DateTime.MinValue;
-            timestamp = RegisterEventFrame.GetTimeStamp(row[0].ToString());
-
-            return timestamp;
+            return RegisterEventFrame.GetTimeStamp(row[0].ToString());
         }
 
         /// <summary>
