@@ -125,13 +125,13 @@ namespace YentaData.Types
             ushort value = 0;
 
             // Length / Rank equals the row count only because the second dimension is always 2.
-            for (int cfar = 0; cfar < DataPairs.Length / DataPairs.Rank; cfar++)
+            for (int i = 0; i < DataPairs.Length / DataPairs.Rank; i++)
             {
                 // The first matching row wins. A missing address also returns 0, the same as a
                 // stored zero.
-                if (DataPairs[cfar, ReadFrame.OFFSET_ADDRESS] == address)
+                if (DataPairs[i, ReadFrame.OFFSET_ADDRESS] == address)
                 {
-                    value = DataPairs[cfar, ReadFrame.OFFSET_VALUE];
+                    value = DataPairs[i, ReadFrame.OFFSET_VALUE];
                     break;
                 }
             }

@@ -59,14 +59,14 @@ namespace YentaData.Types
             DateTime timestamp = DateTime.MinValue;
 
             //lecture du buffer
-            for (int cfar = 0; cfar < buffer.Length - Constantes.LENGTH_TIMESTAMP; cfar += 1)
+            for (int i = 0; i < buffer.Length - Constantes.LENGTH_TIMESTAMP; i += 1)
             {
                 //early check
-                if (buffer[cfar] == YentaDecompressionEventArgs.COMMENT)
+                if (buffer[i] == YentaDecompressionEventArgs.COMMENT)
                 {
                     // Separator characters are trimmed only at the ends, so the text must already
                     // be in yyyyMMddHHmmssfff form inside.
-                    strtimestamp = System.Text.Encoding.UTF8.GetString(buffer, cfar + 1, Constantes.LENGTH_TIMESTAMP)
+                    strtimestamp = System.Text.Encoding.UTF8.GetString(buffer, i + 1, Constantes.LENGTH_TIMESTAMP)
                             .Trim(new char[] { (char)Constantes.CODE_TIRET, (char)YentaDecompressionEventArgs.COMMENT, (char)Constantes.CODE_DOUBLE_DOT, (char)Constantes.CODE_LETTER_T });
                     // A cell that is not a time stamp (a header or value cell) is passed over for
                     // the next one.
