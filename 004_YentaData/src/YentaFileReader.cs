@@ -94,12 +94,12 @@ namespace YentaData
 
 			// The first XML file in the cache root becomes the identification file. If there are
 			// none, IdentificationFileName keeps its previous value.
-			string[] compressors = Directory.GetFiles(DataCachePath, "*.xml", SearchOption.TopDirectoryOnly);
+			string[] xmlFiles = Directory.GetFiles(DataCachePath, "*.xml", SearchOption.TopDirectoryOnly);
 			
-			if(compressors == null || (compressors.Length > 0) == false)
+			if(xmlFiles == null || (xmlFiles.Length > 0) == false)
 				return;
 			
-			IdentificationFileName = compressors[0];
+			IdentificationFileName = xmlFiles[0];
 		}
 		
 		static bool IsInsideFolder(string basePath, string entryName)

@@ -226,12 +226,12 @@ namespace YentaData.Xml
                 {
                     csvRow["WriteType"] = writeType.ToString();
                     csvRow["StartAddress"] = startAddress.ToString();
-                    var stringBuilder = "";
+                    var joinedValues = "";
 
-                    for (int i = 0; i < values.Length; stringBuilder += values[i++] + ",")
+                    for (int i = 0; i < values.Length; joinedValues += values[i++] + ",")
                         ;
 
-                    csvRow["Values"] = stringBuilder.TrimEnd(',');
+                    csvRow["Values"] = joinedValues.TrimEnd(',');
                 }
             );
         }
