@@ -4,7 +4,7 @@ namespace YentaData {
     using System.IO;
     using System.Threading;
     using System.Windows.Forms;
-    using Ionic.Zip.Reduced;
+    using Ionic.Zip;
     using YentaData.Types;
     using YentaData.Xml;
     using EventHandler = global::System.EventHandler;
