@@ -89,11 +89,9 @@ namespace YentaData
 			}
 			else
 			{
-				// A new record is given the literal format version "1.0", which matches
-				// FILEFORMAT_VERSION.
 				result = new YentaData.Xml.YentaData
 				{
-					FileFormatVersion = "1.0"
+					FileFormatVersion = FILEFORMAT_VERSION
 				};
 			}
 			return result;
@@ -153,9 +151,9 @@ namespace YentaData
 			return args.CompressedFileName;
 		}
 
-		protected static void CompressFile(YentaCompressionHandler onPogress, YentaCompressionEventArgs args)
+		protected static void CompressFile(YentaCompressionHandler onProgress, YentaCompressionEventArgs args)
 		{
-			byte[] buffer = new byte[65536];
+			byte[] buffer = new byte[BUFFERSIZE_GZIP];
 			FileStream stream = null;
 			FileStream zippedStream = null;
 			GZipStream compressionStream = null;
@@ -169,30 +167,30 @@ namespace YentaData
 				compressionStream = new GZipStream(zippedStream, CompressionMode.Compress, true);
 				args.EventType = YentaDataStreamEventType.YentaDataStreamStart;
 				args.BytesCompressed = 0;
-				if (onPogress != null)
+				if (onProgress != null)
 				{
-					onPogress(args);
+					onProgress(args);
 				}
 				args.EventType = YentaDataStreamEventType.YentaDataStreamProgress;
-				int num = 0;
-				int num2;
+				int lastProgress = 0;
+				int bytesRead;
 				for (;;)
 				{
-					num2 = stream.Read(buffer, 0, buffer.Length);
-					if (num2 <= 0)
+					bytesRead = stream.Read(buffer, 0, buffer.Length);
+					if (bytesRead <= 0)
 					{
 						break;
 					}
-					compressionStream.Write(buffer, 0, num2);
+					compressionStream.Write(buffer, 0, bytesRead);
 					compressionStream.Flush();
-					args.BytesCompressed += num2;
+					args.BytesCompressed += bytesRead;
 					// Reports only when progress has grown by at least one whole step since the
 					// last report, so a large file raises about one event per percent and not one
 					// per 64 KiB read.
-					if (args.Progress - num >= 1 && onPogress != null)
+					if (args.Progress - lastProgress >= 1 && onProgress != null)
 					{
-						num = args.Progress;
-						onPogress(args);
+						lastProgress = args.Progress;
+						onProgress(args);
 					}
 				}
 			}
@@ -316,7 +314,7 @@ namespace YentaData
 			FileStream file = null;
 			FileStream tempFile = null;
 			GZipStream stream = null;
-			byte[] buffer = new byte[65536];
+			byte[] buffer = new byte[BUFFERSIZE_GZIP];
 			try
 			{
 				file = new FileStream(compressedFileName, FileMode.Open, FileAccess.Read);
@@ -330,7 +328,7 @@ namespace YentaData
 				file.Seek(0L, SeekOrigin.Begin);
 				stream = new GZipStream(file, CompressionMode.Decompress);
 				tempFile = new FileStream(decompressedFileName, FileMode.Create, FileAccess.ReadWrite, FileShare.Read);
-				int num = 0;
+				int lastProgress = 0;
 				args.BytesExtracted = 0;
 				args.EventType = YentaDataStreamEventType.YentaDataStreamExtractStart;
 				if (onProgress != null)
@@ -338,19 +336,19 @@ namespace YentaData
 					onProgress(args);
 				}
 				args.EventType = YentaDataStreamEventType.YentaDataStreamExtractProgress;
-				int num3;
-				while ((num3 = stream.Read(buffer, 0, buffer.Length)) > 0)
+				int bytesRead;
+				while ((bytesRead = stream.Read(buffer, 0, buffer.Length)) > 0)
 				{
-					tempFile.Write(buffer, 0, num3);
+					tempFile.Write(buffer, 0, bytesRead);
 					tempFile.Flush();
-					args.BytesExtracted += num3;
-					if (args.Progress - num >= 1 && args.Progress < 100)
+					args.BytesExtracted += bytesRead;
+					if (args.Progress - lastProgress >= 1 && args.Progress < 100)
 					{
 						// Reads the timestamp from the start of the buffer that was just written,
 						// so EndTime tracks roughly how far extraction has got. It is only updated
 						// while Progress is below 100.
 						args.EndTime = RegisterEventFrame.GetTimeStamp(buffer);
-						num = args.Progress;
+						lastProgress = args.Progress;
 						if (onProgress != null)
 						{
 							onProgress(args);
@@ -380,9 +378,9 @@ namespace YentaData
 			}
 		}
 
-		protected Stream DecompressCachedFile(string serialNumber, bool enableNotificationEvents, string dataCachPath, string fileName, out string filePath)
+		protected Stream DecompressCachedFile(string serialNumber, bool enableNotificationEvents, string dataCachePath, string fileName, out string filePath)
 		{
-			filePath = YentaFile.GetCachedFileName(dataCachPath, fileName);
+			filePath = YentaFile.GetCachedFileName(dataCachePath, fileName);
 			// A name without ".gz" is opened directly with no thread and no waiting.
 			if (filePath.EndsWith(".gz", StringComparison.CurrentCultureIgnoreCase))
 			{
@@ -447,7 +445,7 @@ namespace YentaData
 				// ended (cancelled before it started, or aborted). The stream is then opened while
 				// the worker is still writing, which is why the temp file is created with
 				// FileShare.Read.
-				while (args.EndTime < this.Identification.EventTrigger.GetStartTime(args.EndTime).AddSeconds((double)RegisterEventFrame.FrameFinalization) && args.Progress < 100 && work.IsAlive)
+				while (args.EndTime < this.Identification.EventTrigger.GetStartTime(args.EndTime).AddSeconds(RegisterEventFrame.FrameFinalization) && args.Progress < 100 && work.IsAlive)
 				{
 					Thread.Sleep(250);
 				}

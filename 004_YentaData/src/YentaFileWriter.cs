@@ -11,7 +11,7 @@ namespace YentaData
     /// </summary>
     public sealed class YentaFileWriter : YentaFile
     {
-        private readonly string[] _addresses;
+        private readonly string[] _columnNames;
 
         /// <summary>
         /// Name of the identification file in the cache and in the packed .yenta file.
@@ -26,7 +26,7 @@ namespace YentaData
             : base(dataCachePath)
         {
             // The write-frame columns, as Compressor.WriteWriteFrame fills them.
-            _addresses = new string[] { "TimeStamp", "WriteType", "StartAddress", "Values" };
+            _columnNames = new string[] { "TimeStamp", "WriteType", "StartAddress", "Values" };
             // Initialized while no file name is set, so a new identification is always created.
             Initialize();
             IdentificationFileName = FILENAME_IDENTIFICATION;
@@ -234,7 +234,6 @@ namespace YentaData
             if (SelectedCompressor != null)
             {
                 List<string> headers = new List<string>();
-                ushort[] addressValues = null;
                 int nIndex = 0;
                 ushort address;
 
@@ -243,11 +242,10 @@ namespace YentaData
                 // given. For addresses 40001 and 40002 the columns are TimeStamp,40001,40002.
                 headers.Add("TimeStamp");
                 nIndex = 0;
-                addressValues = addresses;
 
-                while (nIndex < addressValues.Length)
+                while (nIndex < addresses.Length)
                 {
-                    address = addressValues[nIndex];
+                    address = addresses[nIndex];
                     headers.Add(address.ToString());
                     nIndex++;
 
@@ -279,10 +277,10 @@ namespace YentaData
             if (SelectedCompressor != null)
             {
 
-                // The write file takes its headers from _addresses rather than from
+                // The write file takes its headers from _columnNames rather than from
                 // caller-supplied addresses. Its name gets a "_w.csv" suffix so it never collides
                 // with the read file named from the same serial number.
-                SelectedCompressor.InitializeWriteOutputFile(GetCachedFileName(""), SelectedCompressor.SerialNumber + "_w.csv", _addresses);
+                SelectedCompressor.InitializeWriteOutputFile(GetCachedFileName(""), SelectedCompressor.SerialNumber + "_w.csv", _columnNames);
                 if (!IsRecording)
                     CurrentRecordingTrigger = AddEvent(DateTime.Now);
             }

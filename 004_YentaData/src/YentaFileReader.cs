@@ -94,12 +94,12 @@ namespace YentaData
 
 			// The first XML file in the cache root becomes the identification file. If there are
 			// none, IdentificationFileName keeps its previous value.
-			string[] compressors = Directory.GetFiles(DataCachePath, "*.xml", SearchOption.TopDirectoryOnly);
+			string[] xmlFiles = Directory.GetFiles(DataCachePath, "*.xml", SearchOption.TopDirectoryOnly);
 			
-			if(compressors == null || (compressors.Length > 0) == false)
+			if(xmlFiles == null || (xmlFiles.Length > 0) == false)
 				return;
 			
-			IdentificationFileName = compressors[0];
+			IdentificationFileName = xmlFiles[0];
 		}
 		
 		static bool IsInsideFolder(string basePath, string entryName)
@@ -132,7 +132,7 @@ namespace YentaData
 			
 			// Get the data reader classes for the read and write file
 			fileStream = (FileStream)DecompressCachedFile(SelectedCompressor.SerialNumber, true, DataCachePath, compressor.ReadFileName, out cacheFileName);
-			CurrentReadData = new ReadFrameReader((Stream)fileStream, CACHESIZE_READFRAMES);
+			CurrentReadData = new ReadFrameReader(fileStream, CACHESIZE_READFRAMES);
 			CurrentReadData.CurrentFrameChanged += ReadFrameChanged;
 			
 			// A compressor without a write file leaves the write reader null.
