@@ -125,7 +125,7 @@ namespace BraleRio.Compressors {
 
         private void ThreadedStartRetrievingAll(object obj) {
             LogThreadParameters parameters = null;
-            int i1 = 0, i2 = 0;
+            int outOfRange = 0, failedReads = 0;
             Exception lastError = new Exception();
             try {
                 parameters = (LogThreadParameters)obj;
@@ -143,25 +143,25 @@ namespace BraleRio.Compressors {
                         // through when going newest-first.
                         if (parameters.OldestFirst ? this.TimeStamp <= parameters.StopDate : this.TimeStamp >= parameters.StopDate) {
                             this.ProcessCurrentLogEntry();
-                            // i1 counts consecutive entries outside the date range. The loop ends
+                            // outOfRange counts consecutive entries outside the date range. The loop ends
                             // after two of them in a row, so one stray out-of-order timestamp does
                             // not stop the download.
-                            i1 = 0;
+                            outOfRange = 0;
                         } else
-                            i1++;
-                        i2 = 0;
+                            outOfRange++;
+                        failedReads = 0;
                     } catch (Exception e) {
-                        // i2 counts consecutive failures on the same index. The index does not
+                        // failedReads counts consecutive failures on the same index. The index does not
                         // advance until a read succeeds. After RetrievalRetry + 1 failures in a
                         // row, the last exception is rethrown.
-                        i2++;
+                        failedReads++;
                         lastError = e;
                     }
-                    if (i2 > parameters.RetrievalRetry) throw lastError;
-                    if (i2 == 0) {
+                    if (failedReads > parameters.RetrievalRetry) throw lastError;
+                    if (failedReads == 0) {
                         parameters.Index = this.StepIndex(parameters.Index, parameters.OldestFirst ? 1 : -1);
                     }
-                } while (this.OperationStatus == LogRetrievalState.Downloading && i1 < 2);
+                } while (this.OperationStatus == LogRetrievalState.Downloading && outOfRange < 2);
                 // If Stop changed the state to Aborted, the backing field is set without raising
                 // the event, and that releases the wait loop in Stop.
                 if (this.OperationStatus == LogRetrievalState.Downloading) {
