@@ -15,7 +15,7 @@ namespace BraleRio.Compressors
 
 		private CompressorFaultLogEntry _FaultLog;
 
-		private CompressorBool _ResetLogCount;
+		private CompressorBool _ResetCountDriveEnabled;
 
 		private CompressorUShort _NumberOfDriveEnables;
 
@@ -93,11 +93,11 @@ namespace BraleRio.Compressors
 		{
 			get
 			{
-				return _ResetLogCount;
+				return _ResetCountDriveEnabled;
 			}
 			set
 			{
-				_ResetLogCount = value;
+				_ResetCountDriveEnabled = value;
 			}
 		}
 
