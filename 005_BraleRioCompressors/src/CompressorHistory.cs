@@ -409,7 +409,7 @@ namespace BraleRio.Compressors
 		}
 
 		/// <summary>
-		/// The register list goes straight to the base class, which presumably resolves the
+		/// The register list goes straight to the base class, which resolves the
 		/// attributed properties against it.
 		/// </summary>
 		public CompressorHistory(List<Register> registers)

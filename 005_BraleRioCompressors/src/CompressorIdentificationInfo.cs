@@ -361,7 +361,7 @@ namespace BraleRio.Compressors
 
         /// <summary>
         /// Two mode lists are kept. The register pair 42044/42045 compared against version 2.3.1213
-        /// presumably selects between them. The mask takes bits 8–12, shifted by scale 8, so 0x0300
+        /// selects between them. The mask takes bits 8–12, shifted by scale 8, so 0x0300
         /// yields index 3.
         /// </summary>
         [SetProperty("PrimaryModes", @"\CompressorModel_TTS300_MS1/|\CompressorModel_TTS300/|" +
