@@ -125,8 +125,8 @@ namespace BraleRio.Compressors
 
 		[BraleRio.Model.UseRegister(42043, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
 		public BraleRio.Model.UnitConversion.Types.Temperature Startup_DriveTemperatureMax
 		{
 			get
@@ -186,7 +186,7 @@ namespace BraleRio.Compressors
 		[BraleRio.Model.UseRegister(42045, Name = "Revision")]
 		[BraleRio.Model.SetProperty("ChangeVersionMinor", (ushort)3)]
 		[BraleRio.Model.SetProperty("ChangeVersionRevision", (ushort)917)]
-		[BraleRio.Model.SetProperty("PickPrimaryOnEqual", (bool)true)]
+		[BraleRio.Model.SetProperty("PickPrimaryOnEqual", true)]
 		[BraleRio.Model.SetProperty("PrimaryModes", @"\CoolingSplitMode_SerialUnified/|\Unknown/")]
 		[BraleRio.Model.SetProperty("ChangeVersionMajor", (ushort)1)]
 		[BraleRio.Model.SetProperty("SecondaryModes", @"\CoolingSplitMode_SplitDual/|\CoolingSplitMode_SerialUnified/")]
@@ -204,8 +204,8 @@ namespace BraleRio.Compressors
 
 		[BraleRio.Model.UseRegister(42064, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
 		public BraleRio.Model.UnitConversion.Types.Temperature Cooling_Cavity_EnableTemperature
 		{
 			get
@@ -223,8 +223,8 @@ namespace BraleRio.Compressors
 		/// </summary>
 		[BraleRio.Model.UseRegister(40204, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, RegisterType = BraleRio.Model.SpecialRegisterType.SignedHundredths, MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		public BraleRio.Model.UnitConversion.Types.Temperature EnableMotorThermalRawValueCoolingFunction
 		{
 			get
@@ -255,8 +255,8 @@ namespace BraleRio.Compressors
 		}
 
 		[BraleRio.Model.UseRegister(42065, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, MainRegister = true)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
 		public BraleRio.Model.UnitConversion.Types.Temperature Cooling_Inverter_EnableTemperature
 		{
@@ -302,8 +302,8 @@ namespace BraleRio.Compressors
 		/// </summary>
 		[BraleRio.Model.UseRegister(40223, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.Commissioning, MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("WriteAbsolute", (bool)false)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("WriteAbsolute", false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		public BraleRio.Model.UnitConversion.Types.Pressure AlarmLimit_DischargePressure
 		{
 			get
@@ -318,8 +318,8 @@ namespace BraleRio.Compressors
 
 		[BraleRio.Model.UseRegister(40224, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.Commissioning, MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		public BraleRio.Model.UnitConversion.Types.Temperature AlarmLimit_InverterTemperature
 		{
 			get
@@ -334,8 +334,8 @@ namespace BraleRio.Compressors
 
 		[BraleRio.Model.UseRegister(40225, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.Commissioning, HideFromFWVersionString = "4.0.0", MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		public BraleRio.Model.UnitConversion.Types.Temperature AlarmLimit_DischargeTemperature
 		{
 			get
@@ -350,8 +350,8 @@ namespace BraleRio.Compressors
 
 		[BraleRio.Model.UseRegister(40226, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.Commissioning, MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
-		[BraleRio.Model.SetProperty("WriteAbsolute", (bool)false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
+		[BraleRio.Model.SetProperty("WriteAbsolute", false)]
 		public BraleRio.Model.UnitConversion.Types.Pressure AlarmLimit_SuctionPressure
 		{
 			get
@@ -418,8 +418,8 @@ namespace BraleRio.Compressors
 
 		[BraleRio.Model.UseRegister(40227, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.Commissioning, MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		public BraleRio.Model.UnitConversion.Types.Temperature AlarmLimit_CavityTemperature
 		{
 			get
@@ -440,8 +440,8 @@ namespace BraleRio.Compressors
 		/// </summary>
 		[BraleRio.Model.UseRegister(40435, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.Commissioning, ShowFromFWVersionString = "4.0.0", MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		public BraleRio.Model.UnitConversion.Types.Temperature AlarmLimit_SCRTemperatureStartUp
 		{
 			get
@@ -456,8 +456,8 @@ namespace BraleRio.Compressors
 
 		[BraleRio.Model.UseRegister(40439, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.Commissioning, ShowFromFWVersionString = "4.0.0", MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		public BraleRio.Model.UnitConversion.Types.Temperature AlarmLimit_InverterTemperatureStartUp
 		{
 			get
@@ -472,8 +472,8 @@ namespace BraleRio.Compressors
 
 		[BraleRio.Model.UseRegister(40443, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.Commissioning, ShowFromFWVersionString = "4.0.0", MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		public BraleRio.Model.UnitConversion.Types.Temperature AlarmLimit_CavityTemperatureStartUp
 		{
 			get
@@ -491,7 +491,7 @@ namespace BraleRio.Compressors
 		/// InputIsMetric is set, so the Temperature type's own defaults apply to the rest.
 		/// </summary>
 		[BraleRio.Model.UseRegister(40228, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.Commissioning, HideFromFWVersionString = "4.0.0", MainRegister = true)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		public BraleRio.Model.UnitConversion.Types.Temperature AlarmLimit_LeavingFluidTemperature
 		{
 			get
@@ -537,8 +537,8 @@ namespace BraleRio.Compressors
 
 		[BraleRio.Model.UseRegister(40241, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.Factory, MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("WriteAbsolute", (bool)false)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("WriteAbsolute", false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		public BraleRio.Model.UnitConversion.Types.Pressure FaultLimit_DischargePressure
 		{
 			get
@@ -552,9 +552,9 @@ namespace BraleRio.Compressors
 		}
 
 		[BraleRio.Model.UseRegister(40242, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, MainRegister = true)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
 		public BraleRio.Model.UnitConversion.Types.Temperature FaultLimit_InverterTemperature
 		{
 			get
@@ -568,9 +568,9 @@ namespace BraleRio.Compressors
 		}
 
 		[BraleRio.Model.UseRegister(40243, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, MainRegister = true)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
 		public BraleRio.Model.UnitConversion.Types.Temperature FaultLimit_DischargeTemperature
 		{
 			get
@@ -584,8 +584,8 @@ namespace BraleRio.Compressors
 		}
 
 		[BraleRio.Model.UseRegister(40244, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.Factory, MainRegister = true)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
-		[BraleRio.Model.SetProperty("WriteAbsolute", (bool)false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
+		[BraleRio.Model.SetProperty("WriteAbsolute", false)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
 		public BraleRio.Model.UnitConversion.Types.Pressure FaultLimit_SuctionPressure
 		{
@@ -600,8 +600,8 @@ namespace BraleRio.Compressors
 		}
 
 		[BraleRio.Model.UseRegister(40245, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, MainRegister = true)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
 		public BraleRio.Model.UnitConversion.Types.Temperature FaultLimit_CavityTemperature
 		{
@@ -620,7 +620,7 @@ namespace BraleRio.Compressors
 		/// "4.0.0" on.
 		/// </summary>
 		[BraleRio.Model.UseRegister(40246, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, HideFromFWVersionString = "4.0.0", MainRegister = true)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		public BraleRio.Model.UnitConversion.Types.Temperature FaultLimit_LeavingFluidTemperature
 		{
 			get
@@ -659,8 +659,8 @@ namespace BraleRio.Compressors
 		/// </summary>
 		[BraleRio.Model.UseRegister(40304, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Service, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, ShowFromFWVersionString = "4.0.0", HideFromFWVersionString = "4.4.0", MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
 		public BraleRio.Model.UnitConversion.Types.Temperature FaultLimit_SoftStartTemperature
 		{
 			get
@@ -772,8 +772,8 @@ namespace BraleRio.Compressors
 		}
 
 		[BraleRio.Model.UseRegister(40402, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, MainRegister = true)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
-		[BraleRio.Model.SetProperty("WriteAbsolute", (bool)false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
+		[BraleRio.Model.SetProperty("WriteAbsolute", false)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
 		public BraleRio.Model.UnitConversion.Types.Pressure FaultLimit_DischargePressure_Max
 		{
@@ -788,9 +788,9 @@ namespace BraleRio.Compressors
 		}
 
 		[BraleRio.Model.UseRegister(40403, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, MainRegister = true)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("WriteAbsolute", (bool)false)]
+		[BraleRio.Model.SetProperty("WriteAbsolute", false)]
 		public BraleRio.Model.UnitConversion.Types.Pressure FaultLimit_SuctionPressure_Min
 		{
 			get
@@ -889,8 +889,8 @@ namespace BraleRio.Compressors
 		/// Service level.
 		/// </summary>
 		[BraleRio.Model.UseRegister(42041, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Commissioning, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.Commissioning, MainRegister = true)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
 		public BraleRio.Model.UnitConversion.Types.Temperature AlarmLimit_SCRTemperature
 		{
@@ -906,8 +906,8 @@ namespace BraleRio.Compressors
 
 		[BraleRio.Model.UseRegister(42042, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Commissioning, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		public BraleRio.Model.UnitConversion.Types.Temperature FaultLimit_SCRTemperature
 		{
 			get
@@ -925,8 +925,8 @@ namespace BraleRio.Compressors
 		/// </summary>
 		[BraleRio.Model.UseRegister(40434, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Commissioning, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, ShowFromFWVersionString = "4.0.0", MainRegister = true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
 		public BraleRio.Model.UnitConversion.Types.Temperature FaultLimit_SCRTemperatureStartUp
 		{
 			get
@@ -961,8 +961,8 @@ namespace BraleRio.Compressors
 		/// 40436.
 		/// </summary>
 		[BraleRio.Model.UseRegister(40438, ReadRestrictionLevel = BraleRio.Model.RestrictionLevel.Commissioning, WriteRestrictionLevel = BraleRio.Model.RestrictionLevel.End_User, ShowFromFWVersionString = "4.0.0", MainRegister = true)]
-		[BraleRio.Model.SetProperty("InputIsAbsolute", (bool)false)]
-		[BraleRio.Model.SetProperty("InputIsMetric", (bool)true)]
+		[BraleRio.Model.SetProperty("InputIsAbsolute", false)]
+		[BraleRio.Model.SetProperty("InputIsMetric", true)]
 		[BraleRio.Model.SetProperty("Scale", (float)1)]
 		public BraleRio.Model.UnitConversion.Types.Temperature FaultLimit_InverterTemperatureStartUp
 		{
