@@ -233,7 +233,7 @@ namespace BraleRio.Compressors {
         private UnitConversion.Types.CompressorTimeSpan _Install_Settings_Protect_Off_Delay;
         private UnitConversion.Types.IndexedMode _Install_Settings_Protect_Active;
         private UnitConversion.Types.CompressorBool _Install_Settings_RideThroughsExternalGroundFaultRestart_Bool;
-        private UnitConversion.Types.CompressorTimeSpan _Install_Settings_RideThrough_AuxilaryBattery_Time;
+        private UnitConversion.Types.CompressorTimeSpan _Install_Settings_RideThrough_AuxiliaryBattery_Time;
         private UnitConversion.Types.CompressorBool _Install_Settings_RideThrough_RestartOnDip;
         private UnitConversion.Types.CompressorBool _Install_Settings_CommandedOffLoadsWithGEM45Input_Bool;
         /// <summary>
