@@ -77,7 +77,7 @@ namespace BraleRio.Compressors
         /// sub-block shares.
         /// </summary>
         public Compressor_Full()
-            : base((List<Register>)null)
+            : base(null)
         {
         }
 
