@@ -795,7 +795,7 @@ namespace BraleRio.Compressors
                 // Phase2_Failed.
                 if (BearingInfo.IsShaftMovingRadially(TOLERANCE_VALIDATION))
                 {
-                    TimeSpan hTimeout;
+                    TimeSpan hElapsed;
                     DateTime hBegin;
 
                     hBegin = DateTime.Now;
@@ -833,8 +833,8 @@ namespace BraleRio.Compressors
                             vValidationSamples.Add(aSample);
                         });
 
-                        hTimeout = DateTime.Now - hBegin;
-                    } while (hTimeout.TotalSeconds < ANALYSIS_SAMPLE_TIME);
+                        hElapsed = DateTime.Now - hBegin;
+                    } while (hElapsed.TotalSeconds < ANALYSIS_SAMPLE_TIME);
 
                     ChangeState(CalibrationThreadState.Phase1, hParameters);
 
