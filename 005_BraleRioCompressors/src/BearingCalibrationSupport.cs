@@ -998,7 +998,7 @@ namespace BraleRio.Compressors
             // The smaller gain divided by the larger gives a ratio of at most 1, so the result is
             // a whole percentage from 0 to 100. Example: stored 1.00 and latest 0.97 give |1 -
             // 0.97| * 100 = 3. Both gains at zero give 0/0, which is NaN.
-            fDifference = (float)Math.Round((double)(100.0f * Math.Abs(1.0f - Math.Abs(Math.Min(fStored, fLatest) / Math.Max(fStored, fLatest)))));
+            fDifference = (float)Math.Round(100.0f * Math.Abs(1.0f - Math.Abs(Math.Min(fStored, fLatest) / Math.Max(fStored, fLatest))));
 
             // The limit is the configured fraction scaled to percent. Example: 0.038 gives 3.8, so
             // a rounded difference of 3 passes and one of 4 fails.
@@ -1128,14 +1128,7 @@ namespace BraleRio.Compressors
 
         protected static float RoundFloatValue(float value, int decimals)
         {
-            double dValue;
-            float fValue;
-
-            dValue = value;
-
-            fValue = (float)Math.Round(dValue, decimals);
-
-            return fValue;
+            return (float)Math.Round(value, decimals);
         }
         #endregion Mean, Max, Min calculation with optional filter applied
 
