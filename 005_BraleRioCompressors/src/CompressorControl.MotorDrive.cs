@@ -1,4 +1,3 @@
-#region header
 using System;
 using BraleRio.Model;
 using BraleRio.Model.UnitConversion;
@@ -6,7 +5,6 @@ using BraleRio.Model.UnitConversion.Types;
 
 namespace BraleRio.Compressors
 {
-#endregion
 
     public partial class CompressorControl
         : CompressorModelBase
@@ -655,11 +653,6 @@ namespace BraleRio.Compressors
         public CalculatedPowerFactor PowerFactor { get; set; }
 
         #endregion
-
-
-        #region partial methods
-        #endregion
-
     }
 
 
