@@ -333,7 +333,7 @@ namespace BraleRio.Compressors
         /// 32768 corresponds to 100.
         /// </summary>
         [UseRegister(42002, MainRegister = true, ReadRestrictionLevel = RestrictionLevel.CompressorDrivenOnActivity, WriteRestrictionLevel = RestrictionLevel.CompressorFactory)]
-        [SetProperty("Scale", ((1.0f / 327.68f)))]
+        [SetProperty("Scale", 1.0f / 327.68f)]
         public Percentage GeneratorModeEnableLimit { get; set; }
         #endregion
     }
