@@ -15,7 +15,7 @@ namespace BraleRio.Compressors
 
 		private CompressorFaultLogEntry _FaultLog;
 
-		private CompressorBool _ResetLogCount;
+		private CompressorBool _ResetCountDriveEnabled;
 
 		private CompressorUShort _NumberOfDriveEnables;
 
@@ -93,11 +93,11 @@ namespace BraleRio.Compressors
 		{
 			get
 			{
-				return _ResetLogCount;
+				return _ResetCountDriveEnabled;
 			}
 			set
 			{
-				_ResetLogCount = value;
+				_ResetCountDriveEnabled = value;
 			}
 		}
 
@@ -409,7 +409,7 @@ namespace BraleRio.Compressors
 		}
 
 		/// <summary>
-		/// The register list goes straight to the base class, which presumably resolves the
+		/// The register list goes straight to the base class, which resolves the
 		/// attributed properties against it.
 		/// </summary>
 		public CompressorHistory(List<Register> registers)
